@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FGWS_DataSet;
+using static FGWS.FGWS_DataSet;
 using System.Globalization;
 
 namespace FGWS
