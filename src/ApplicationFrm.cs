@@ -1,0 +1,7 @@
+// Shell that compiles; its issue makes it whole.
+namespace FGWS
+{
+    using System.Windows.Forms;
+
+    public class ApplicationFrm : Form { public ApplicationFrm(MainFrm frm, int APPSCHEMEID) { } }
+}
