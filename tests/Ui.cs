@@ -130,7 +130,9 @@ namespace FGWS.Tests
         /// </summary>
         public static object Call(object o, string method, params object[] args)
         {
-            MethodInfo mi = o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            BindingFlags all = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            MethodInfo mi = args.Length == 0 ? o.GetType().GetMethod(method, all)
+                : o.GetType().GetMethod(method, all, null, args.Select(a => a.GetType()).ToArray(), null);
             object[] a = args.Length > 0 || mi.GetParameters().Length == 0 ? args : new object[] { null, EventArgs.Empty };
             try
             {
