@@ -13,10 +13,18 @@ namespace FGWS
 {
 	public class GlobalAppSettings
 	{
+		// Mono's RefreshSection does nothing, so ConfigurationManager.AppSettings keeps the values
+		// read at start; the get methods read the executable's config file, which the set methods
+		// write, instead.
+		private static string read(string appSettingName)
+		{
+			KeyValueConfigurationElement e = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[appSettingName];
+			return e == null ? null : e.Value;
+		}
 
 		public static string getString(string appSettingName)
 		{
-			return System.Configuration.ConfigurationManager.AppSettings[appSettingName];
+			return read(appSettingName);
 		}
 
 		public static DateTime getDateTime(string appSettingName)
@@ -24,26 +32,26 @@ namespace FGWS
 			// Dates are stored as "yyyy-MM-dd" with fixed en-GB formatting, so parsing does not
 			// depend on the machine's culture; any other layout throws.
 			System.Globalization.DateTimeFormatInfo dtfi = (new System.Globalization.CultureInfo("en-GB", false)).DateTimeFormat;
-			return DateTime.ParseExact(ConfigurationManager.AppSettings[appSettingName], "yyyy-MM-dd", dtfi);
+			return DateTime.ParseExact(read(appSettingName), "yyyy-MM-dd", dtfi);
 		}
 
 		public static int getInt(string appSettingName)
 		{
 			// A missing key yields 0 rather than an error, while non-numeric text throws.
-			return Convert.ToInt32(ConfigurationManager.AppSettings[appSettingName]);
+			return Convert.ToInt32(read(appSettingName));
 		}
 
 		public static bool getBoolean(string appSettingName)
 		{
 			// Accepts only "True" or "False" in any case; a missing key yields false.
-			return Convert.ToBoolean(ConfigurationManager.AppSettings[appSettingName]);
+			return Convert.ToBoolean(read(appSettingName));
 		}
 
 		public static int[] getIntArray(string appSettingName)
 		{
 			// Splits on ';' and drops empty entries, so "3;;5;" gives [3, 5] and a blank value
 			// gives an empty array; a missing key throws here.
-			string[] strEmgHvst = ConfigurationManager.AppSettings[appSettingName].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+			string[] strEmgHvst = read(appSettingName).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 			List<int> list = new List<int>();
 			foreach (var str in strEmgHvst)
 				list.Add(Convert.ToInt32(str));
@@ -57,8 +65,7 @@ namespace FGWS
 			var currentConfig = System.Configuration.ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 			currentConfig.AppSettings.Settings[appSettingName].Value = value;
 			currentConfig.Save();
-			// Refresh clears the cached section so the get methods see the saved value; without it
-			// reads keep returning the old value until restart.
+			// Refresh clears .NET's cached section; the get methods read the saved file (see read).
 			System.Configuration.ConfigurationManager.RefreshSection("appSettings");
 		}
 
