@@ -1,7 +1,23 @@
-// Shell that compiles; its issue makes it whole.
+using System;
+using System.Windows.Forms;
+
 namespace FGWS
 {
-    using System.Windows.Forms;
+    public partial class SplashScreenFrm : Form
+    {
+        /// <summary>
+        /// Shows the program's name and version; a click anywhere or OK closes it.
+        /// </summary>
+        public SplashScreenFrm()
+        {
+            InitializeComponent();
 
-    public class SplashScreenFrm : Form { }
+            _lbVersion.Text = "Version " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+        }
+
+        private void SplashScreenFrm_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
 }
