@@ -80,7 +80,6 @@ namespace FGWS
             // 
             this._lbBBCHDefaultValues.AutoSize = true;
             this._lbBBCHDefaultValues.Cursor = System.Windows.Forms.Cursors.Hand;
-            this._lbBBCHDefaultValues.Enabled = false;
             this._lbBBCHDefaultValues.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this._lbBBCHDefaultValues.ForeColor = System.Drawing.SystemColors.ActiveCaption;
             this._lbBBCHDefaultValues.Location = new System.Drawing.Point(46, 106);
