@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,8 +58,23 @@ namespace FGWS.Tests
             return frm._cbApplication_scheme.Items.Cast<DataRowView>().Select(r => (string)r["ApplicationScheme"]).ToArray();
         }
 
+        /// <summary>
+        /// Generates the scheme's runs into a new folder and returns the application lines of
+        /// the .prl files.
+        /// </summary>
+        private static string[] Generate(MainFrm frm, int APPSCHEMEID)
+        {
+            string dir = Ui.NewFolder();
+            frm._cbApplication_scheme.SelectedValue = APPSCHEMEID;
+            Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text = dir;
+            using (new Modal())
+                Ui.Get<Button>(frm, "_btGenerate").PerformClick();
+            return Directory.GetFiles(dir, "*.prl").OrderBy(f => f).SelectMany(File.ReadAllLines)
+                .Where(l => Regex.IsMatch(l, @"^\d\d-\w{3}-\d{4} App")).ToArray();
+        }
+
         [Fact]
-        public void New_scheme_with_absolute_relative_and_BBCH_applications_is_stored_and_listed()
+        public void New_scheme_with_absolute_relative_and_BBCH_applications_is_stored_listed_and_generated()
         {
             Ui.Run(() =>
             {
@@ -91,8 +108,13 @@ namespace FGWS.Tests
                             (string)r["AppTimingType"] == "absolute" ? ((DateTime)r["App_date"]).ToString("MM-dd") + " " + r["IsFirstYearApp"]
                             : (string)r["AppTimingType"] == "relative" ? r["CropEvent"] + " " + r["RelativeDays"] : r["BBCH"] + " " + r["RelativeDaysBBCH"])));
 
-                    Assert.Contains("New scheme", Schemes(frm, 2));
                     Assert.DoesNotContain("New scheme", Schemes(frm, 1));
+                    Assert.Contains("New scheme", Schemes(frm, 2));
+
+                    string[] lines = Generate(frm, Convert.ToInt32(sch.Rows[0]["APPSCHEMEID"]));
+                    Assert.Contains("15-May-1901 AppSolInj 1.5", lines);
+                    Assert.Contains(lines, l => Regex.IsMatch(l, @"^10-Jul-\d{4} AppCrpLAI 0.5 0$"));
+                    Assert.Contains(lines, l => Regex.IsMatch(l, @"^\d\d-Jun-\d{4} AppSolSur 0.75$"));
                 }
                 finally
                 {
@@ -211,7 +233,7 @@ namespace FGWS.Tests
         }
 
         [Fact]
-        public void BBCH_defaults_store_a_changed_Tsum_1_that_moves_the_BBCH_dates_and_Cancel_discards()
+        public void BBCH_defaults_store_a_changed_Tsum_1_that_moves_Generates_BBCH_dates_and_Cancel_discards()
         {
             Ui.Run(() =>
             {
@@ -219,13 +241,9 @@ namespace FGWS.Tests
                 MainFrm frm = Ui.OpenMain();
                 try
                 {
-                    Func<DateTime> bbchDate = () =>
-                    {
-                        DataTable cal = (DataTable)Ui.Call(frm, "GetCropCalendar", 2, Ui.Get<FGWS_DataSetTableAdapters.tblCropEventTableAdapter>(frm, "_ta_tblCropEvent").GetData());
-                        return ((DataRow[])typeof(MainFrm).GetMethod("GetApplications", BindingFlags.NonPublic | BindingFlags.Instance, null,
-                            new[] { typeof(int), typeof(int), typeof(DataTable) }, null).Invoke(frm, new object[] { 2, 1, cal })).Select(r => (DateTime)r["AppDate"]).First(d => d.Month < 9 && d.Month > 5 || d.Month == 5 && d.Day > 20);
-                    };
-                    DateTime before = bbchDate();
+                    Func<DateTime[]> bbch = () => Generate(frm, 1).Where(l => l.Contains("AppCrpLAI 0.75"))
+                        .Select(l => DateTime.ParseExact(l.Substring(0, 11), "dd-MMM-yyyy", CultureInfo.GetCultureInfo("en-GB"))).ToArray();
+                    DateTime[] before = bbch();
                     bool linkEnabled = false;
                     using (new Modal(Later(f => { Select(f, 3); Click(f, "_btEditApp"); f.Close(); }), Later(f =>
                         {
@@ -241,7 +259,10 @@ namespace FGWS.Tests
 
                     Assert.True(linkEnabled);
                     Assert.Equal("700 800", Row("SELECT Tsum_1, Tsum_2 FROM tblCrops WHERE CID = 2"));
-                    Assert.True(bbchDate() < before);
+                    DateTime[] after = bbch();
+                    Assert.NotEmpty(after);
+                    Assert.Equal(before.Length, after.Length);
+                    Assert.All(before.Zip(after, (b, a) => a < b), Assert.True);
                 }
                 finally
                 {
