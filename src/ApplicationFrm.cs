@@ -104,8 +104,9 @@ namespace FGWS
         /// first. A new row takes its database key (SELECT @@IDENTITY) in its Update. On failure
         /// the changes are undone, so the lists keep showing what the database holds.
         /// </summary>
-        private void save()
+        private bool save()
         {
+            bool bOk = true;
             try
             {
                 _pfrm._ta_tblApplications.Update(_pfrm._ds.tblApplications);
@@ -116,8 +117,10 @@ namespace FGWS
                 _pfrm._ds.tblApplications.RejectChanges();
                 _pfrm._ds.tblApplicationScheme.RejectChanges();
                 MessageBox.Show("Error when saving to database: " + ex.Message);
+                bOk = false;
             }
             show_scheme();
+            return bOk;
         }
 
         private void _btAddScheme_Click(object sender, EventArgs e)
@@ -133,8 +136,8 @@ namespace FGWS
             s.CID_main = (int)_cbMainCrop.SelectedValue;
             _pfrm._ds.tblApplicationScheme.Rows.Add(s);
             // The scheme is stored at once, so its applications are stored with its database key.
-            save();
-            _lbSchemes.SelectedValue = s.APPSCHEMEID;
+            if (save())
+                _lbSchemes.SelectedValue = s.APPSCHEMEID;
         }
 
         private void _btRenameScheme_Click(object sender, EventArgs e)
