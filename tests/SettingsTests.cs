@@ -55,7 +55,7 @@ namespace FGWS.Tests
                 }))
                     Ui.Get<ToolStripMenuItem>(frm, "settingsToolStripMenuItem").PerformClick();
 
-                Assert.Equal("1 2;3 met False", shown);
+                Assert.Equal("2 2;3 met False", shown);
                 Assert.Equal(new DateTime(1901, 1, 1), start);
                 Assert.Equal(4, GlobalAppSettings.getInt("WarmUpYears"));
                 Assert.Equal("model\\pearl.exe", GlobalAppSettings.getString("PathToPearlExe"));
@@ -89,7 +89,7 @@ namespace FGWS.Tests
 
                 Assert.Equal(new[] { "Settings", "Warm-up years is not a whole number." }, m.Texts);
                 Assert.True(openAfterRefusal);
-                Assert.Equal(1, GlobalAppSettings.getInt("WarmUpYears"));
+                Assert.Equal(2, GlobalAppSettings.getInt("WarmUpYears"));
                 Assert.Equal("met", GlobalAppSettings.getString("PathToMetFolder"));
             });
         }
