@@ -1,7 +1,38 @@
-// Shell that compiles; its issue makes it whole.
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
 namespace FGWS
 {
-    using System.Windows.Forms;
+    public partial class AddMetaboliteFrm : Form
+    {
+        /// <summary>
+        /// Set when OK closes the dialog.
+        /// </summary>
+        public float _FormationFraction;
 
-    public class AddMetaboliteFrm : Form { public ComboBox _cb_Metabolite = new ComboBox(); public TextBox _tb_Formfrac = new TextBox(); public float _FormationFraction; public AddMetaboliteFrm(string title) { } }
+        /// <summary>
+        /// The caller fills _cb_Metabolite and, when editing, _tb_Formfrac.
+        /// </summary>
+        public AddMetaboliteFrm(string title)
+        {
+            InitializeComponent();
+
+            this.Text = title;
+        }
+
+        private void _btOk_Click(object sender, EventArgs e)
+        {
+            // en-GB, as the fraction is shown with FConv, so "0.5" reads the same whatever the
+            // machine culture is.
+            if (!float.TryParse(_tb_Formfrac.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("en-GB"), out _FormationFraction))
+            {
+                MessageBox.Show("Formation fraction is not a number.");
+                _tb_Formfrac.Focus();
+                return;
+            }
+
+            this.DialogResult = DialogResult.OK;
+        }
+    }
 }
