@@ -66,6 +66,9 @@ namespace FGWS
                 _cbSubstance.DataSource = _bs_tblSubstance;
                 _cbSubstance.DisplayMember = _ds.tblSubstance.SubstanceNameColumn.ColumnName;
                 _cbSubstance.ValueMember = _ds.tblSubstance.SUBIDColumn.ColumnName;
+                // Mono's combo drops its selection when SubstanceFrm refills or changes the list
+                // while the position stays, and Generate reads SelectedValue.
+                _bs_tblSubstance.ListChanged += delegate { _cbSubstance.SelectedIndex = _bs_tblSubstance.Position; };
 
                 _ta_tblMetabolism.Fill(_ds.tblMetabolism);
 

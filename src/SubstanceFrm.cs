@@ -33,6 +33,9 @@ namespace FGWS
             _cbSubstance.Format += new ListControlConvertEventHandler(_cbSubstance_Format);
 
             _pfrm._bs_tblSubstance.CurrentChanged += new EventHandler(_bs_tblSubstance_CurrentChanged);
+            // Mono's combo drops its selection when the list is refilled or changed while the
+            // position stays, and _tsb_transAdd_Click reads SelectedValue.
+            _pfrm._bs_tblSubstance.ListChanged += delegate { _cbSubstance.SelectedIndex = _pfrm._bs_tblSubstance.Position; };
 
             // Bound field names must be set before the first fill, because they form the change
             // keys.
@@ -522,7 +525,9 @@ namespace FGWS
 
             int iPos = _pfrm._bs_tblSubstance.Find ("SUBID", iSubID);
             _pfrm._bs_tblSubstance.Position = iPos;
-            
+            // The Fill above may already have made the new row current, before its values and
+            // metabolites were there, and then the Position does not change: show it again.
+            handle_sub_change();
         }
 
         /// <summary>
