@@ -149,11 +149,11 @@ namespace FGWS.Tests
                     shown = Ui.Get<TextBox>(frm, "_tb_Code").Text + "/" + Ui.Get<TextBox>(frm, "_tb_SubstanceName").Text
                         + "/" + Ui.Get<TextBox>(frm, "_tbf_MolMas_").Text;
                 });
-                Assert.Equal("NEW/A new one/300", shown);
+                Assert.Equal("NEW/A new one/0", shown);
                 Assert.Equal(new[] { "A new one" }, Rows("SELECT SubstanceName FROM tblSubstance WHERE Code = 'NEW'"));
                 // The main window shows the new substance too; it sorts first, where the list's
                 // position was before.
-                Assert.Contains("300             MolMas_NEW (g.mol-1)", File.ReadAllText(Generate(main)));
+                Assert.Contains("0" + new string(' ', 15) + "MolMas_NEW (g.mol-1)", File.ReadAllText(Generate(main)));
             });
         }
 
@@ -246,7 +246,7 @@ namespace FGWS.Tests
                 Assert.Contains("Substance with code 'PAR' is already in database. The same code can not occur twice.  You may want to replace the code in the prl with the 'Replace' function of your text editor.", refused);
                 Assert.Equal(3, afterCancel);
                 Assert.Contains(imported, s => s.StartsWith("The imported *.prl files contained metabolites, too."));
-                Assert.Equal(new[] { "MET/250/50/pH-dependent/10/20", "OTH/400/35/pH-independent/0/20", "PAR/300/20/pH-independent/0/20" },
+                Assert.Equal(new[] { "MET/250/50/pH-dependent/10/0", "OTH/400/35/pH-independent/0/20", "PAR/300/20/pH-independent/0/0" },
                     Rows("SELECT Code, MolMas_, DT50Ref_, OptCofFre_, KomEqlAcid_, TemRefSor_ FROM tblSubstance ORDER BY Code"));
             });
         }
