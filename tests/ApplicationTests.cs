@@ -11,15 +11,6 @@ namespace FGWS.Tests
 {
     public class ApplicationTests
     {
-        /// <summary>
-        /// Runs the answer from the dialog's own message loop, so the modal windows it opens are
-        /// answered by the next answers.
-        /// </summary>
-        private static Action<Form> Later(Action<Form> a)
-        {
-            return f => f.BeginInvoke(new Action(() => a(f)));
-        }
-
         private static void Click(Form f, string button)
         {
             Ui.Get<Button>(f, button).PerformClick();
@@ -82,7 +73,7 @@ namespace FGWS.Tests
                 MainFrm frm = Ui.OpenMain();
                 try
                 {
-                    using (Modal m = new Modal(Later(f =>
+                    using (Modal m = new Modal(Modal.Later(f =>
                         {
                             Ui.Get<TextBox>(f, "_tbScheme").Text = "New scheme";
                             Ui.Get<ComboBox>(f, "_cbMainCrop").SelectedValue = 2;
@@ -143,7 +134,7 @@ namespace FGWS.Tests
                 try
                 {
                     // The main window selects the maize scheme (1) with applications 1 to 3.
-                    using (new Modal(Later(f =>
+                    using (new Modal(Modal.Later(f =>
                         {
                             Select(f, 1);
                             Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = "AppSolTil";
@@ -188,7 +179,7 @@ namespace FGWS.Tests
                 {
                     Modal m;
                     object shown = null;
-                    using (m = new Modal(Later(f => { Select(f, 1); Click(f, "_btEditApp"); f.Close(); }), Later(f =>
+                    using (m = new Modal(Modal.Later(f => { Select(f, 1); Click(f, "_btEditApp"); f.Close(); }), Modal.Later(f =>
                         {
                             shown = Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedValue;
                             // A Mono list box goes back to its binding source's position when
@@ -245,7 +236,7 @@ namespace FGWS.Tests
                         .Select(l => DateTime.ParseExact(l.Substring(0, 11), "dd-MMM-yyyy", CultureInfo.GetCultureInfo("en-GB"))).ToArray();
                     DateTime[] before = bbch();
                     bool linkEnabled = false;
-                    using (new Modal(Later(f => { Select(f, 3); Click(f, "_btEditApp"); f.Close(); }), Later(f =>
+                    using (new Modal(Modal.Later(f => { Select(f, 3); Click(f, "_btEditApp"); f.Close(); }), Modal.Later(f =>
                         {
                             Label link = Ui.Get<Label>(f, "_lbBBCHDefaultValues");
                             linkEnabled = link.Enabled;

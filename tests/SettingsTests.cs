@@ -72,19 +72,14 @@ namespace FGWS.Tests
             {
                 bool openAfterRefusal = false;
                 Modal m;
-                // Mono does not fire a timer's tick while its last one runs, so the clicks that
-                // raise the message box run after the answer has returned.
-                using (m = new Modal(f =>
+                using (m = new Modal(Modal.Later(f =>
                 {
                     Ui.Get<TextBox>(f, "_tbPathToMetFolder").Text = "elsewhere";
                     Ui.Get<TextBox>(f, "_tbWarmUpYears").Text = "2.5";
-                    f.BeginInvoke((Action)(() =>
-                    {
-                        Ui.Get<Button>(f, "_btOk").PerformClick();
-                        openAfterRefusal = f.Visible;
-                        Ui.Get<Button>(f, "_btCancel").PerformClick();
-                    }));
-                }, Modal.Result(DialogResult.OK)))
+                    Ui.Get<Button>(f, "_btOk").PerformClick();
+                    openAfterRefusal = f.Visible;
+                    Ui.Get<Button>(f, "_btCancel").PerformClick();
+                }), Modal.Result(DialogResult.OK)))
                     Ui.Get<ToolStripMenuItem>(frm, "settingsToolStripMenuItem").PerformClick();
 
                 Assert.Equal(new[] { "Settings", "Warm-up years is not a whole number." }, m.Texts);

@@ -187,6 +187,16 @@ namespace FGWS.Tests
                 f.Close();
         }
 
+        /// <summary>
+        /// An answer runs inside the timer's tick, and Mono ticks it again only after the answer
+        /// returns: an answer whose clicks open more windows goes through Later, which runs it from
+        /// the window's own message loop, so the next answers reach those windows.
+        /// </summary>
+        public static Action<Form> Later(Action<Form> a)
+        {
+            return f => f.BeginInvoke(new Action(() => a(f)));
+        }
+
         public static Action<Form> Result(DialogResult r)
         {
             return f => f.DialogResult = r;
