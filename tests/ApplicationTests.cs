@@ -55,62 +55,49 @@ namespace FGWS.Tests
         /// </summary>
         private static string[] Generate(MainFrm frm, int APPSCHEMEID)
         {
-            string dir = Ui.NewFolder();
             frm._cbApplication_scheme.SelectedValue = APPSCHEMEID;
-            Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text = dir;
-            using (new Modal())
-                Ui.Get<Button>(frm, "_btGenerate").PerformClick();
-            return Directory.GetFiles(dir, "*.prl").OrderBy(f => f).SelectMany(File.ReadAllLines)
+            return Directory.GetFiles(Ui.Generate(frm), "*.prl").OrderBy(f => f).SelectMany(File.ReadAllLines)
                 .Where(l => Regex.IsMatch(l, @"^\d\d-\w{3}-\d{4} App")).ToArray();
         }
 
         [Fact]
         public void New_scheme_with_absolute_relative_and_BBCH_applications_is_stored_listed_and_generated()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    using (Modal m = new Modal(Modal.Later(f =>
+                using (Modal m = new Modal(Modal.Later(f =>
+                    {
+                        Ui.Get<TextBox>(f, "_tbScheme").Text = "New scheme";
+                        Ui.Get<ComboBox>(f, "_cbMainCrop").SelectedValue = 2;
+                        Click(f, "_btAddScheme");
+                        foreach (string type in new[] { "AppSolInj", "AppCrpLAI", "AppSolSur" })
                         {
-                            Ui.Get<TextBox>(f, "_tbScheme").Text = "New scheme";
-                            Ui.Get<ComboBox>(f, "_cbMainCrop").SelectedValue = 2;
-                            Click(f, "_btAddScheme");
-                            foreach (string type in new[] { "AppSolInj", "AppCrpLAI", "AppSolSur" })
-                            {
-                                Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = type;
-                                Click(f, "_btAddApp");
-                            }
-                            f.Close();
-                        }),
-                        App(2, "1.5", 0, "15-05", null),
-                        App(1, "0.5", 1, "Harvest", "-10"),
-                        App(2, "0.75", 2, "30", "3")))
-                        Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
+                            Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = type;
+                            Click(f, "_btAddApp");
+                        }
+                        f.Close();
+                    }),
+                    App(2, "1.5", 0, "15-05", null),
+                    App(1, "0.5", 1, "Harvest", "-10"),
+                    App(2, "0.75", 2, "30", "3")))
+                    Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
 
-                    DataTable sch = Ui.Query("SELECT APPSCHEMEID, CID_main FROM tblApplicationScheme WHERE ApplicationScheme = 'New scheme'");
-                    Assert.Equal(2, Convert.ToInt32(sch.Rows[0]["CID_main"]));
-                    DataTable apps = Ui.Query("SELECT CID, App_type, Dosage, AppTimingType, App_date, IsFirstYearApp, CropEvent, RelativeDays, BBCH, RelativeDaysBBCH FROM tblApplications WHERE APPSCHEMEID = "
-                        + sch.Rows[0]["APPSCHEMEID"] + " ORDER BY APPID");
-                    Assert.Equal(new[] { "2 AppSolInj 1.5 absolute 05-15 True", "1 AppCrpLAI 0.5 relative Harvest -10", "2 AppSolSur 0.75 BBCH 30 3" },
-                        apps.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["CID"], r["App_type"], r["Dosage"], r["AppTimingType"],
-                            (string)r["AppTimingType"] == "absolute" ? ((DateTime)r["App_date"]).ToString("MM-dd") + " " + r["IsFirstYearApp"]
-                            : (string)r["AppTimingType"] == "relative" ? r["CropEvent"] + " " + r["RelativeDays"] : r["BBCH"] + " " + r["RelativeDaysBBCH"])));
+                DataTable sch = Ui.Query("SELECT APPSCHEMEID, CID_main FROM tblApplicationScheme WHERE ApplicationScheme = 'New scheme'");
+                Assert.Equal(2, Convert.ToInt32(sch.Rows[0]["CID_main"]));
+                DataTable apps = Ui.Query("SELECT CID, App_type, Dosage, AppTimingType, App_date, IsFirstYearApp, CropEvent, RelativeDays, BBCH, RelativeDaysBBCH FROM tblApplications WHERE APPSCHEMEID = "
+                    + sch.Rows[0]["APPSCHEMEID"] + " ORDER BY APPID");
+                Assert.Equal(new[] { "2 AppSolInj 1.5 absolute 05-15 True", "1 AppCrpLAI 0.5 relative Harvest -10", "2 AppSolSur 0.75 BBCH 30 3" },
+                    apps.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["CID"], r["App_type"], r["Dosage"], r["AppTimingType"],
+                        (string)r["AppTimingType"] == "absolute" ? ((DateTime)r["App_date"]).ToString("MM-dd") + " " + r["IsFirstYearApp"]
+                        : (string)r["AppTimingType"] == "relative" ? r["CropEvent"] + " " + r["RelativeDays"] : r["BBCH"] + " " + r["RelativeDaysBBCH"])));
 
-                    Assert.DoesNotContain("New scheme", Schemes(frm, 1));
-                    Assert.Contains("New scheme", Schemes(frm, 2));
+                Assert.DoesNotContain("New scheme", Schemes(frm, 1));
+                Assert.Contains("New scheme", Schemes(frm, 2));
 
-                    string[] lines = Generate(frm, Convert.ToInt32(sch.Rows[0]["APPSCHEMEID"]));
-                    Assert.Contains("15-May-1901 AppSolInj 1.5", lines);
-                    Assert.Contains(lines, l => Regex.IsMatch(l, @"^10-Jul-\d{4} AppCrpLAI 0.5 0$"));
-                    Assert.Contains(lines, l => Regex.IsMatch(l, @"^\d\d-Jun-\d{4} AppSolSur 0.75$"));
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
+                string[] lines = Generate(frm, Convert.ToInt32(sch.Rows[0]["APPSCHEMEID"]));
+                Assert.Contains("15-May-1901 AppSolInj 1.5", lines);
+                Assert.Contains(lines, l => Regex.IsMatch(l, @"^10-Jul-\d{4} AppCrpLAI 0.5 0$"));
+                Assert.Contains(lines, l => Regex.IsMatch(l, @"^\d\d-Jun-\d{4} AppSolSur 0.75$"));
             });
         }
 
@@ -127,89 +114,71 @@ namespace FGWS.Tests
         [Fact]
         public void Edited_and_deleted_applications_a_renamed_and_a_deleted_scheme_are_stored()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    // The main window selects the maize scheme (1) with applications 1 to 3.
-                    using (new Modal(Modal.Later(f =>
-                        {
-                            Select(f, 1);
-                            Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = "AppSolTil";
-                            Click(f, "_btEditApp");
-                            Select(f, 3);
-                            Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = "AppSolTil";
-                            Click(f, "_btEditApp");
-                            Select(f, 2);
-                            Click(f, "_btDeleteApp");
-                            Ui.Get<TextBox>(f, "_tbScheme").Text = "Maize early";
-                            Click(f, "_btRenameScheme");
-                            Ui.Get<ListBox>(f, "_lbSchemes").SelectedValue = 2;
-                            Click(f, "_btDeleteScheme");
-                            f.Close();
-                        }),
-                        App(1, "2", 1, "Harvest", "5"),
-                        f => { Ui.Get<TextBox>(f, "_tbDosage").Text = "9"; Click(f, "_btCancel"); },
-                        Modal.Result(DialogResult.Yes)))
-                        Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
+                // The main window selects the maize scheme (1) with applications 1 to 3.
+                using (new Modal(Modal.Later(f =>
+                    {
+                        Select(f, 1);
+                        Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = "AppSolTil";
+                        Click(f, "_btEditApp");
+                        Select(f, 3);
+                        Ui.Get<ComboBox>(f, "_cbAppType").SelectedValue = "AppSolTil";
+                        Click(f, "_btEditApp");
+                        Select(f, 2);
+                        Click(f, "_btDeleteApp");
+                        Ui.Get<TextBox>(f, "_tbScheme").Text = "Maize early";
+                        Click(f, "_btRenameScheme");
+                        Ui.Get<ListBox>(f, "_lbSchemes").SelectedValue = 2;
+                        Click(f, "_btDeleteScheme");
+                        f.Close();
+                    }),
+                    App(1, "2", 1, "Harvest", "5"),
+                    f => { Ui.Get<TextBox>(f, "_tbDosage").Text = "9"; Click(f, "_btCancel"); },
+                    Modal.Result(DialogResult.Yes)))
+                    Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
 
-                    Assert.Equal("1 1 AppSolTil 2 relative Harvest 5 3 2 AppCrpLAI 0.75 BBCH Emergence 0",
-                        Row("SELECT APPID, CID, App_type, Dosage, AppTimingType, CropEvent, RelativeDays FROM tblApplications ORDER BY APPID"));
-                    Assert.Equal("1 Maize early", Row("SELECT APPSCHEMEID, ApplicationScheme FROM tblApplicationScheme"));
-                    Assert.Empty(Schemes(frm, 1));
-                    Assert.Equal(new[] { "Maize early" }, Schemes(frm, 2));
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
+                Assert.Equal("1 1 AppSolTil 2 relative Harvest 5 3 2 AppCrpLAI 0.75 BBCH Emergence 0",
+                    Row("SELECT APPID, CID, App_type, Dosage, AppTimingType, CropEvent, RelativeDays FROM tblApplications ORDER BY APPID"));
+                Assert.Equal("1 Maize early", Row("SELECT APPSCHEMEID, ApplicationScheme FROM tblApplicationScheme"));
+                Assert.Empty(Schemes(frm, 1));
+                Assert.Equal(new[] { "Maize early" }, Schemes(frm, 2));
             });
         }
 
         [Fact]
         public void AddEditAppFrm_refuses_no_crop_bad_dosage_date_BBCH_and_negative_BBCH_days()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    Modal m;
-                    object shown = null;
-                    using (m = new Modal(Modal.Later(f => { Select(f, 1); Click(f, "_btEditApp"); f.Close(); }), Modal.Later(f =>
-                        {
-                            shown = Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedValue;
-                            // A Mono list box goes back to its binding source's position when
-                            // that moves, so it is cleared at the first crop.
-                            Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedIndex = 0;
-                            Ui.Get<ListBox>(f, "_lbUniqueCrops").ClearSelected();
-                            Click(f, "_btOk");
-                            Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedValue = 2;
-                            Ui.Get<TextBox>(f, "_tbDosage").Text = "x";
-                            Click(f, "_btOk");
-                            Ui.Get<TextBox>(f, "_tbDosage").Text = "2";
-                            Ui.Get<TextBox>(f, "_tbApp_date").Text = "1505";
-                            Click(f, "_btOk");
-                            App(2, "2", 2, "91", "0")(f);
-                            App(2, "2", 2, "90", "-1")(f);
-                            // Both bounds of the checks are allowed.
-                            App(2, "2", 2, "90", "0")(f);
-                        })))
-                        Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
+                Modal m;
+                object shown = null;
+                using (m = new Modal(Modal.Later(f => { Select(f, 1); Click(f, "_btEditApp"); f.Close(); }), Modal.Later(f =>
+                    {
+                        shown = Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedValue;
+                        // A Mono list box goes back to its binding source's position when
+                        // that moves, so it is cleared at the first crop.
+                        Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedIndex = 0;
+                        Ui.Get<ListBox>(f, "_lbUniqueCrops").ClearSelected();
+                        Click(f, "_btOk");
+                        Ui.Get<ListBox>(f, "_lbUniqueCrops").SelectedValue = 2;
+                        Ui.Get<TextBox>(f, "_tbDosage").Text = "x";
+                        Click(f, "_btOk");
+                        Ui.Get<TextBox>(f, "_tbDosage").Text = "2";
+                        Ui.Get<TextBox>(f, "_tbApp_date").Text = "1505";
+                        Click(f, "_btOk");
+                        App(2, "2", 2, "91", "0")(f);
+                        App(2, "2", 2, "90", "-1")(f);
+                        // Both bounds of the checks are allowed.
+                        App(2, "2", 2, "90", "0")(f);
+                    })))
+                    Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
 
-                    Assert.Equal(new[] { "Application schemes", "Edit application", "Please select a crop first", "Dosage is not a number.",
-                        "Can't convert the date.", "BBCH has to be between 9 and 90.", "BBCH relative can't be less 0." }, m.Texts);
-                    // The dialog opened on the row's crop.
-                    Assert.Equal(2, shown);
-                    Assert.Equal("2 BBCH 90 0", Row("SELECT Dosage, AppTimingType, BBCH, RelativeDaysBBCH FROM tblApplications WHERE APPID = 1"));
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
+                Assert.Equal(new[] { "Application schemes", "Edit application", "Please select a crop first", "Dosage is not a number.",
+                    "Can't convert the date.", "BBCH has to be between 9 and 90.", "BBCH relative can't be less 0." }, m.Texts);
+                // The dialog opened on the row's crop.
+                Assert.Equal(2, shown);
+                Assert.Equal("2 BBCH 90 0", Row("SELECT Dosage, AppTimingType, BBCH, RelativeDaysBBCH FROM tblApplications WHERE APPID = 1"));
             });
         }
 
@@ -226,39 +195,30 @@ namespace FGWS.Tests
         [Fact]
         public void BBCH_defaults_store_a_changed_Tsum_1_that_moves_Generates_BBCH_dates_and_Cancel_discards()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    Func<DateTime[]> bbch = () => Generate(frm, 1).Where(l => l.Contains("AppCrpLAI 0.75"))
-                        .Select(l => DateTime.ParseExact(l.Substring(0, 11), "dd-MMM-yyyy", CultureInfo.GetCultureInfo("en-GB"))).ToArray();
-                    DateTime[] before = bbch();
-                    bool linkEnabled = false;
-                    using (new Modal(Modal.Later(f => { Select(f, 3); Click(f, "_btEditApp"); f.Close(); }), Modal.Later(f =>
-                        {
-                            Label link = Ui.Get<Label>(f, "_lbBBCHDefaultValues");
-                            linkEnabled = link.Enabled;
-                            Ui.Call(f, "_lbBBCHDefaultValues_Click");
-                            Ui.Call(f, "_lbBBCHDefaultValues_Click");
-                            Click(f, "_btCancel");
-                        }),
-                        Crops("Tsum_1", 700f, "_btOk"),
-                        Crops("Tsum_2", 1f, "_btCancel")))
-                        Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
+                Func<DateTime[]> bbch = () => Generate(frm, 1).Where(l => l.Contains("AppCrpLAI 0.75"))
+                    .Select(l => DateTime.ParseExact(l.Substring(0, 11), "dd-MMM-yyyy", CultureInfo.GetCultureInfo("en-GB"))).ToArray();
+                DateTime[] before = bbch();
+                bool linkEnabled = false;
+                using (new Modal(Modal.Later(f => { Select(f, 3); Click(f, "_btEditApp"); f.Close(); }), Modal.Later(f =>
+                    {
+                        Label link = Ui.Get<Label>(f, "_lbBBCHDefaultValues");
+                        linkEnabled = link.Enabled;
+                        Ui.Call(f, "_lbBBCHDefaultValues_Click");
+                        Ui.Call(f, "_lbBBCHDefaultValues_Click");
+                        Click(f, "_btCancel");
+                    }),
+                    Crops("Tsum_1", 700f, "_btOk"),
+                    Crops("Tsum_2", 1f, "_btCancel")))
+                    Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
 
-                    Assert.True(linkEnabled);
-                    Assert.Equal("700 800", Row("SELECT Tsum_1, Tsum_2 FROM tblCrops WHERE CID = 2"));
-                    DateTime[] after = bbch();
-                    Assert.NotEmpty(after);
-                    Assert.Equal(before.Length, after.Length);
-                    Assert.All(before.Zip(after, (b, a) => a < b), Assert.True);
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
+                Assert.True(linkEnabled);
+                Assert.Equal("700 800", Row("SELECT Tsum_1, Tsum_2 FROM tblCrops WHERE CID = 2"));
+                DateTime[] after = bbch();
+                Assert.NotEmpty(after);
+                Assert.Equal(before.Length, after.Length);
+                Assert.All(before.Zip(after, (b, a) => a < b), Assert.True);
             });
         }
     }

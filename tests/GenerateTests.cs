@@ -83,69 +83,60 @@ namespace FGWS.Tests
         [Fact]
         public void Generate_writes_a_model_input_file_per_AU_and_soil_with_its_files()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    string dir = Generate(frm);
-                    Assert.Equal(dir, File.ReadAllText(Path.Combine(dir, "explorer.txt")).Trim());
-                    Assert.Equal("2\tCID_MAIN\n1\t2\tSUBID\n1\tAPPSCHEMEID\nRunID\tAUID\tSID\tMET\n1\t1\t1\tSample\n2\t1\t2\tSample\n3\t2\t1\tSample\n4\t2\t2\tSample\n",
-                                 File.ReadAllText(Path.Combine(dir, "catalogue.txt")));
-                    Assert.Equal("\"pearl.exe\" 1\n\"pearl.exe\" 2\n\"pearl.exe\" 3\n\"pearl.exe\" 4\n", File.ReadAllText(Path.Combine(dir, "run.bat")));
-                    Assert.Equal(File.ReadAllText(Path.Combine(Ui.Bin, "met", "Sample.met")), File.ReadAllText(Path.Combine(dir, "Sample.met")));
-                    Assert.Equal(new[] { "1.irr", "2.irr" }, Directory.GetFiles(dir, "*.irr").Select(Path.GetFileName).OrderBy(s => s));
+                string dir = Generate(frm);
+                Assert.Equal(dir, File.ReadAllText(Path.Combine(dir, "explorer.txt")).Trim());
+                Assert.Equal("2\tCID_MAIN\n1\t2\tSUBID\n1\tAPPSCHEMEID\nRunID\tAUID\tSID\tMET\n1\t1\t1\tSample\n2\t1\t2\tSample\n3\t2\t1\tSample\n4\t2\t2\tSample\n",
+                             File.ReadAllText(Path.Combine(dir, "catalogue.txt")));
+                Assert.Equal("\"pearl.exe\" 1\n\"pearl.exe\" 2\n\"pearl.exe\" 3\n\"pearl.exe\" 4\n", File.ReadAllText(Path.Combine(dir, "run.bat")));
+                Assert.Equal(File.ReadAllText(Path.Combine(Ui.Bin, "met", "Sample.met")), File.ReadAllText(Path.Combine(dir, "Sample.met")));
+                Assert.Equal(new[] { "1.irr", "2.irr" }, Directory.GetFiles(dir, "*.irr").Select(Path.GetFileName).OrderBy(s => s));
 
-                    string prl = File.ReadAllText(Path.Combine(dir, "1.prl"));
-                    Assert.DoesNotContain("#", prl.Replace("#table", ""));
-                    Assert.Contains("* AUID = 1\n* SID = 1\n", prl);
-                    Assert.Contains("Sample  MeteoStation", prl);
-                    Assert.Contains("01-Jan-1901      TimStart\n31-Dec-1908        TimEnd", prl);
-                    // substance section with the metabolite
-                    Assert.Equal(new[] { "PAR", "MET" }, Table(prl, "table compounds"));
-                    Assert.Equal(new[] { "0.5  PAR -> MET" }, Table(prl, "table FraPrtDau (mol.mol-1)"));
-                    Assert.Contains("\n* ------ MET = Metabolite of PAR\n", prl);
-                    Assert.Contains("\nOptimumConditions OptCntLiqTraRef_PAR\n", prl);
-                    // soil with every horizon, and the depth dependence per compound
-                    Assert.Equal(new[] { "0.3  12", "0.4  8", "1.3  13" }, Table(prl, "table SoilProfile\nThiHor NumLay\n(m)"));
-                    Assert.Equal(new[] { "hor  PAR  MET", "1  1  1", "2  0.5  0.5", "3  0.3  0.3" }, Table(prl, "table horizon FacZTra (-)"));
-                    Assert.Equal(3, Table(prl, "table horizon Rho (kg.m-3)").Length);
-                    // crop calendar: warm-up, then three passes of the rotation
-                    string[] crops = Table(prl, "table Crops");
-                    string[] expected = new[] { 1901, 1903, 1905, 1907 }.SelectMany((y, i) => new[] {
-                        D(y, 5, 1) + "  " + D(y, 9, 30) + "  maize" + i,
-                        D(y, 10, 15) + "  " + D(y + 1, 7, 20) + "  wwheat" + i }).ToArray();
-                    Assert.Equal(expected, crops);
-                    Assert.Equal(expected, Table(prl, "table IrrigationPeriods"));
-                    // a CrpPar table for each occurrence, ZRoot capped at Target_depth 1
-                    for (int i = 0; i < 4; i++)
-                        Assert.Contains("1  4  1.2  1  250", Table(prl, "table CrpPar_maize" + i));
-                    Assert.DoesNotContain("#table CrpPar", prl);
-                    // applications: absolute, relative to emergence, and BBCH 30 + 2 days
-                    List<string> apps = new List<string>();
-                    foreach (int y in new[] { 1901, 1903, 1905, 1907 })
-                    {
-                        apps.Add(D(y, 5, 10) + " AppSolSur 1");
-                        apps.Add(D(y, 11, 4) + " AppCrpLAI 0.5 0");
-                        apps.Add(MaizeBBCH(new DateTime(y, 5, 1), 30).AddDays(2).ToString("dd-MMM-yyyy", UK) + " AppCrpLAI 0.75 0");
-                    }
-                    Assert.Equal(apps.OrderBy(a => DateTime.ParseExact(a.Substring(0, 11), "dd-MMM-yyyy", UK)), Table(prl, "table Applications"));
-                    Assert.Contains("Surface      OptIrr\n1 IrrigationData\nIrrS IrrigationScheme\n", prl);
-                    // irrigation: 3 events 10 days apart from 15-Jun, 30 mm spread over 2 days
-                    Assert.Equal(new[] { 1901, 1903, 1905, 1907 }.SelectMany(y => new[] { D(y, 6, 15), D(y, 6, 16), D(y, 6, 25), D(y, 6, 26), D(y, 7, 5), D(y, 7, 6) }.Select(s => s + " 15")),
-                                 Table(File.ReadAllText(Path.Combine(dir, "1.irr")), "table IrrTab (mm)"));
-
-                    string prl3 = File.ReadAllText(Path.Combine(dir, "3.prl"));
-                    Assert.Contains("* AUID = 2\n* SID = 1\n", prl3);
-                    Assert.Contains("No           OptIrr\nNo IrrigationScheme\n", prl3);
-                    Assert.Equal(Enumerable.Range(1901, 5).Select((y, i) => D(y, 4, 25) + "  " + D(y, 9, 25) + "  maize" + i), Table(prl3, "table Crops"));
-                    Assert.Contains("Calculate  OptRho", File.ReadAllText(Path.Combine(dir, "4.prl")));
-                }
-                finally
+                string prl = File.ReadAllText(Path.Combine(dir, "1.prl"));
+                Assert.DoesNotContain("#", prl.Replace("#table", ""));
+                Assert.Contains("* AUID = 1\n* SID = 1\n", prl);
+                Assert.Contains("Sample  MeteoStation", prl);
+                Assert.Contains("01-Jan-1901      TimStart\n31-Dec-1908        TimEnd", prl);
+                // substance section with the metabolite
+                Assert.Equal(new[] { "PAR", "MET" }, Table(prl, "table compounds"));
+                Assert.Equal(new[] { "0.5  PAR -> MET" }, Table(prl, "table FraPrtDau (mol.mol-1)"));
+                Assert.Contains("\n* ------ MET = Metabolite of PAR\n", prl);
+                Assert.Contains("\nOptimumConditions OptCntLiqTraRef_PAR\n", prl);
+                // soil with every horizon, and the depth dependence per compound
+                Assert.Equal(new[] { "0.3  12", "0.4  8", "1.3  13" }, Table(prl, "table SoilProfile\nThiHor NumLay\n(m)"));
+                Assert.Equal(new[] { "hor  PAR  MET", "1  1  1", "2  0.5  0.5", "3  0.3  0.3" }, Table(prl, "table horizon FacZTra (-)"));
+                Assert.Equal(3, Table(prl, "table horizon Rho (kg.m-3)").Length);
+                // crop calendar: warm-up, then three passes of the rotation
+                string[] crops = Table(prl, "table Crops");
+                string[] expected = new[] { 1901, 1903, 1905, 1907 }.SelectMany((y, i) => new[] {
+                    D(y, 5, 1) + "  " + D(y, 9, 30) + "  maize" + i,
+                    D(y, 10, 15) + "  " + D(y + 1, 7, 20) + "  wwheat" + i }).ToArray();
+                Assert.Equal(expected, crops);
+                Assert.Equal(expected, Table(prl, "table IrrigationPeriods"));
+                // a CrpPar table for each occurrence, ZRoot capped at Target_depth 1
+                for (int i = 0; i < 4; i++)
+                    Assert.Contains("1  4  1.2  1  250", Table(prl, "table CrpPar_maize" + i));
+                Assert.DoesNotContain("#table CrpPar", prl);
+                // applications: absolute, relative to emergence, and BBCH 30 + 2 days
+                List<string> apps = new List<string>();
+                foreach (int y in new[] { 1901, 1903, 1905, 1907 })
                 {
-                    Ui.Close(frm);
+                    apps.Add(D(y, 5, 10) + " AppSolSur 1");
+                    apps.Add(D(y, 11, 4) + " AppCrpLAI 0.5 0");
+                    apps.Add(MaizeBBCH(new DateTime(y, 5, 1), 30).AddDays(2).ToString("dd-MMM-yyyy", UK) + " AppCrpLAI 0.75 0");
                 }
+                Assert.Equal(apps.OrderBy(a => DateTime.ParseExact(a.Substring(0, 11), "dd-MMM-yyyy", UK)), Table(prl, "table Applications"));
+                Assert.Contains("Surface      OptIrr\n1 IrrigationData\nIrrS IrrigationScheme\n", prl);
+                // irrigation: 3 events 10 days apart from 15-Jun, 30 mm spread over 2 days
+                Assert.Equal(new[] { 1901, 1903, 1905, 1907 }.SelectMany(y => new[] { D(y, 6, 15), D(y, 6, 16), D(y, 6, 25), D(y, 6, 26), D(y, 7, 5), D(y, 7, 6) }.Select(s => s + " 15")),
+                             Table(File.ReadAllText(Path.Combine(dir, "1.irr")), "table IrrTab (mm)"));
+
+                string prl3 = File.ReadAllText(Path.Combine(dir, "3.prl"));
+                Assert.Contains("* AUID = 2\n* SID = 1\n", prl3);
+                Assert.Contains("No           OptIrr\nNo IrrigationScheme\n", prl3);
+                Assert.Equal(Enumerable.Range(1901, 5).Select((y, i) => D(y, 4, 25) + "  " + D(y, 9, 25) + "  maize" + i), Table(prl3, "table Crops"));
+                Assert.Contains("Calculate  OptRho", File.ReadAllText(Path.Combine(dir, "4.prl")));
             });
         }
 

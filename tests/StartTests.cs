@@ -11,52 +11,34 @@ namespace FGWS.Tests
         [Fact]
         public void Main_window_lists_crops_substances_and_the_schemes_of_the_main_crop()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    Assert.StartsWith("FROGS (French Refinement of Groundwater Scenarios) v", frm.Text);
-                    Assert.Equal(typeof(MainFrm).Assembly.GetName().Version.ToString(), frm.Text.Split('v').Last());
-                    Assert.True(File.Exists(Path.Combine(Application.StartupPath, "log.txt")));
+                Assert.StartsWith("FROGS (French Refinement of Groundwater Scenarios) v", frm.Text);
+                Assert.Equal(typeof(MainFrm).Assembly.GetName().Version.ToString(), frm.Text.Split('v').Last());
+                Assert.True(File.Exists(Path.Combine(Application.StartupPath, "log.txt")));
 
-                    ComboBox crops = Ui.Get<ComboBox>(frm, "_cbMainCrop");
-                    ComboBox substances = Ui.Get<ComboBox>(frm, "_cbSubstance");
-                    Assert.Equal(new[] { "maize", "winter wheat" }, crops.Items.Cast<DataRowView>().Select(r => (string)r["Crop_engl"]).OrderBy(s => s));
-                    Assert.Equal(3, substances.Items.Count);
+                ComboBox crops = Ui.Get<ComboBox>(frm, "_cbMainCrop");
+                ComboBox substances = Ui.Get<ComboBox>(frm, "_cbSubstance");
+                Assert.Equal(new[] { "maize", "winter wheat" }, crops.Items.Cast<DataRowView>().Select(r => (string)r["Crop_engl"]).OrderBy(s => s));
+                Assert.Equal(3, substances.Items.Count);
 
-                    crops.SelectedValue = 2;
-                    Application.DoEvents();
-                    Assert.Equal(new[] { "Maize scheme" }, frm._cbApplication_scheme.Items.Cast<DataRowView>().Select(r => (string)r["ApplicationScheme"]));
-                    crops.SelectedValue = 1;
-                    Application.DoEvents();
-                    Assert.Equal(new[] { "Wheat scheme" }, frm._cbApplication_scheme.Items.Cast<DataRowView>().Select(r => (string)r["ApplicationScheme"]));
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
+                crops.SelectedValue = 2;
+                Application.DoEvents();
+                Assert.Equal(new[] { "Maize scheme" }, frm._cbApplication_scheme.Items.Cast<DataRowView>().Select(r => (string)r["ApplicationScheme"]));
+                crops.SelectedValue = 1;
+                Application.DoEvents();
+                Assert.Equal(new[] { "Wheat scheme" }, frm._cbApplication_scheme.Items.Cast<DataRowView>().Select(r => (string)r["ApplicationScheme"]));
             });
         }
 
         [Fact]
         public void Folder_button_puts_the_chosen_folder_into_the_output_box()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    using (new Modal(Modal.Result(DialogResult.OK)))
-                        Ui.Get<Button>(frm, "_btOutputDirectory").PerformClick();
-                    Assert.Equal(Path.GetDirectoryName(Application.ExecutablePath), Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text);
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
+                using (new Modal(Modal.Result(DialogResult.OK)))
+                    Ui.Get<Button>(frm, "_btOutputDirectory").PerformClick();
+                Assert.Equal(Path.GetDirectoryName(Application.ExecutablePath), Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text);
             });
         }
 

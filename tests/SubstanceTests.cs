@@ -10,23 +10,6 @@ namespace FGWS.Tests
 {
     public class SubstanceTests
     {
-        private static void WithMain(Action<MainFrm> test)
-        {
-            Ui.Run(() =>
-            {
-                Ui.UseSampleDatabase();
-                MainFrm main = Ui.OpenMain();
-                try
-                {
-                    test(main);
-                }
-                finally
-                {
-                    Ui.Close(main);
-                }
-            });
-        }
-
         /// <summary>
         /// Opens the substance editor with the main window's `...` button, runs the steps on it and
         /// closes it. Mono does not tick a Modal's timer again while one of its answers runs, so
@@ -87,16 +70,13 @@ namespace FGWS.Tests
         /// </summary>
         private static string Generate(MainFrm main)
         {
-            string dir = Ui.NewFolder();
-            Ui.Get<TextBox>(main, "_tbOutputDirectory").Text = dir;
-            Do(() => Ui.Call(main, "_btGenerate_Click"));
-            return Path.Combine(dir, "1.prl");
+            return Path.Combine(Ui.Generate(main), "1.prl");
         }
 
         [Fact]
         public void Substance_button_edits_a_value_and_saves_it()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 string title = null;
                 Editor(main, frm =>
@@ -115,7 +95,7 @@ namespace FGWS.Tests
         [Fact]
         public void No_number_is_refused_and_unsaved_changes_ask_to_be_saved()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 List<string> refused = null, moving = null, closing = null;
                 bool queued = true;
@@ -140,7 +120,7 @@ namespace FGWS.Tests
         [Fact]
         public void Add_inserts_a_substance_that_loads_and_writes_out()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 string shown = null;
                 Editor(main, frm =>
@@ -160,7 +140,7 @@ namespace FGWS.Tests
         [Fact]
         public void Code_dialog_refuses_an_empty_or_taken_code_and_cancel_adds_nothing()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 List<string> said = new List<string>();
                 bool stayed = false;
@@ -182,7 +162,7 @@ namespace FGWS.Tests
         [Fact]
         public void Copy_makes_a_new_substance_with_the_values_and_metabolites()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 string shown = null;
                 Editor(main, frm =>
@@ -202,7 +182,7 @@ namespace FGWS.Tests
         [Fact]
         public void Delete_removes_the_substance_with_its_metabolism_rows()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 string shown = null;
                 Editor(main, frm =>
@@ -220,7 +200,7 @@ namespace FGWS.Tests
         [Fact]
         public void Import_brings_back_what_Generate_wrote_and_refuses_a_code_in_the_database()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 Ui.Get<ComboBox>(main, "_cbSubstance").SelectedValue = 1;
                 string prl = Generate(main);
@@ -254,7 +234,7 @@ namespace FGWS.Tests
         [Fact]
         public void Metabolites_are_added_edited_and_deleted_until_none_is_left_to_add()
         {
-            WithMain(main =>
+            Ui.WithMain(main =>
             {
                 List<string> notNumber = null, noMore = null;
                 int listed = 0;

@@ -68,6 +68,38 @@ namespace FGWS.Tests
             return dir;
         }
 
+        /// <summary>
+        /// Runs a case on the main window over a fresh copy of the sample database.
+        /// </summary>
+        public static void WithMain(Action<MainFrm> test)
+        {
+            Run(() =>
+            {
+                UseSampleDatabase();
+                MainFrm frm = OpenMain();
+                try
+                {
+                    test(frm);
+                }
+                finally
+                {
+                    Close(frm);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Clicks Generate with a new output folder and returns the folder.
+        /// </summary>
+        public static string Generate(MainFrm frm)
+        {
+            string dir = NewFolder();
+            Get<TextBox>(frm, "_tbOutputDirectory").Text = dir;
+            using (new Modal())
+                Get<Button>(frm, "_btGenerate").PerformClick();
+            return dir;
+        }
+
         public static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "fgws-" + Guid.NewGuid().ToString("N"));
