@@ -86,6 +86,9 @@ namespace FGWS
                 _cbApplication_scheme.DataSource = _bs_tblApplicationScheme;
                 _cbApplication_scheme.DisplayMember = _ds.tblApplicationScheme.ApplicationSchemeColumn.ColumnName;
                 _cbApplication_scheme.ValueMember = _ds.tblApplicationScheme.APPSCHEMEIDColumn.ColumnName;
+                // Mono's combo drops its selection when the filter changes (main-crop change,
+                // ApplicationFrm) while the position stays, and Generate reads SelectedValue.
+                _bs_tblApplicationScheme.ListChanged += delegate { _cbApplication_scheme.SelectedIndex = _bs_tblApplicationScheme.Position; };
 
                 // The first filter is applied once both combo boxes are bound. With no main crops,
                 // SelectedValue is null, GetType throws and the catch closes the form.

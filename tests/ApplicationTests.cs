@@ -50,12 +50,11 @@ namespace FGWS.Tests
         }
 
         /// <summary>
-        /// Generates the scheme's runs into a new folder and returns the application lines of
-        /// the .prl files.
+        /// Generates the runs of the scheme that the box shows into a new folder and returns the
+        /// application lines of the .prl files.
         /// </summary>
-        private static string[] Generate(MainFrm frm, int APPSCHEMEID)
+        private static string[] Generate(MainFrm frm)
         {
-            frm._cbApplication_scheme.SelectedValue = APPSCHEMEID;
             return Directory.GetFiles(Ui.Generate(frm), "*.prl").OrderBy(f => f).SelectMany(File.ReadAllLines)
                 .Where(l => Regex.IsMatch(l, @"^\d\d-\w{3}-\d{4} App")).ToArray();
         }
@@ -82,6 +81,13 @@ namespace FGWS.Tests
                     App(2, "0.75", 2, "30", "3")))
                     Ui.Get<Button>(frm, "_btApplication_scheme").PerformClick();
 
+                // Maize now has two schemes; the box shows the one added last in the dialog.
+                Assert.Equal("New scheme", frm._cbApplication_scheme.Text);
+                string[] lines = Generate(frm);
+                Assert.Contains("15-May-1901 AppSolInj 1.5", lines);
+                Assert.Contains(lines, l => Regex.IsMatch(l, @"^10-Jul-\d{4} AppCrpLAI 0.5 0$"));
+                Assert.Contains(lines, l => Regex.IsMatch(l, @"^\d\d-Jun-\d{4} AppSolSur 0.75$"));
+
                 DataTable sch = Ui.Query("SELECT APPSCHEMEID, CID_main FROM tblApplicationScheme WHERE ApplicationScheme = 'New scheme'");
                 Assert.Equal(2, Convert.ToInt32(sch.Rows[0]["CID_main"]));
                 DataTable apps = Ui.Query("SELECT CID, App_type, Dosage, AppTimingType, App_date, IsFirstYearApp, CropEvent, RelativeDays, BBCH, RelativeDaysBBCH FROM tblApplications WHERE APPSCHEMEID = "
@@ -94,10 +100,11 @@ namespace FGWS.Tests
                 Assert.DoesNotContain("New scheme", Schemes(frm, 1));
                 Assert.Contains("New scheme", Schemes(frm, 2));
 
-                string[] lines = Generate(frm, Convert.ToInt32(sch.Rows[0]["APPSCHEMEID"]));
-                Assert.Contains("15-May-1901 AppSolInj 1.5", lines);
-                Assert.Contains(lines, l => Regex.IsMatch(l, @"^10-Jul-\d{4} AppCrpLAI 0.5 0$"));
-                Assert.Contains(lines, l => Regex.IsMatch(l, @"^\d\d-Jun-\d{4} AppSolSur 0.75$"));
+                // After the main-crop change, Generate writes the scheme that the box shows.
+                Assert.Equal("Maize scheme", frm._cbApplication_scheme.Text);
+                lines = Generate(frm);
+                Assert.Contains("10-May-1901 AppSolSur 1", lines);
+                Assert.DoesNotContain("15-May-1901 AppSolInj 1.5", lines);
             });
         }
 
@@ -197,7 +204,7 @@ namespace FGWS.Tests
         {
             Ui.WithMain(frm =>
             {
-                Func<DateTime[]> bbch = () => Generate(frm, 1).Where(l => l.Contains("AppCrpLAI 0.75"))
+                Func<DateTime[]> bbch = () => Generate(frm).Where(l => l.Contains("AppCrpLAI 0.75"))
                     .Select(l => DateTime.ParseExact(l.Substring(0, 11), "dd-MMM-yyyy", CultureInfo.GetCultureInfo("en-GB"))).ToArray();
                 DateTime[] before = bbch();
                 bool linkEnabled = false;
