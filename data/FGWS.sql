@@ -147,8 +147,8 @@ INSERT INTO tblCropEvent (CropEvent) VALUES ('Emergence'), ('Harvest');
 -- Phenology (Phenology.cs): Tsum_1/Tsum_2 in degree-days above Tlb (capped at Tub). With the
 -- Sample station, maize (01-May..30-Sep) reaches BBCH 30 in early/mid June and ends the season
 -- at DVS ~1.8-1.95; winter wheat (15-Oct..20-Jul, day length on) reaches BBCH 30 late April and
--- BBCH 65 mid June. Vernalization is off: Phenology's rate (hard-coded constants x 0.15 a day)
--- would keep wheat below DVS 0.7 for the whole season.
+-- BBCH 65 mid June. Vernalization is off: with these Rv_max and Tv_* values, Phenology's rate
+-- (Rv_max x 0.15 a day at most) would keep wheat below DVS 0.7 for the whole season.
 INSERT INTO tblCrops (CID, Crop_engl, PrlFileName,
     HLim1, HLim2, HLim3U, HLim3L, HLim4, RstEvpCrp, CofExtDif, CofExtDir, ZTensiometer, PreHeaIrrSta, CofIntCrp,
     Tsum_1, Tsum_2, Tlb, Tub, flagDaylength, DLC, DLO,

@@ -235,6 +235,7 @@ namespace FGWS
             BBCHDefalultFrm frm = new BBCHDefalultFrm();
 
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void AddEditAppFrm_Load(object sender, EventArgs e)

@@ -470,12 +470,12 @@ namespace FGWS {
             private void ReadInFloat(string sf, string sn, string sPrl) {
 	            System.Reflection.PropertyInfo pi = this.GetType().GetProperty(sf);
 	            System.Text.RegularExpressions.Match m =  System.Text.RegularExpressions.Regex.Match(sPrl,
-                                        string.Format(@"\S+(?=\s+{0}{1})",sf,sn));
+                                        string.Format(@"\S+(?=\s+{0}{1}(?!\S))",sf,System.Text.RegularExpressions.Regex.Escape(sn)));
 	            pi.SetValue(this,  FConv.ParseUK(m.Value) ,null);
             }
             private void ReadInString(string sf, string sn, string sPrl) {
 	            System.Reflection.PropertyInfo pi = this.GetType().GetProperty(sf);
-	            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(sPrl, string.Format(@"\S+(?=\s+{0}{1})", sf, sn));
+	            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(sPrl, string.Format(@"\S+(?=\s+{0}{1}(?!\S))", sf, System.Text.RegularExpressions.Regex.Escape(sn)));
 	            pi.SetValue(this, m.Value, null);
             }
         }

@@ -1450,7 +1450,7 @@ namespace FGWS
         /// </summary>
         private void _btEvaluate_Click(object sender, EventArgs e)
         {
-
+            StreamReader sr = null;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -1465,7 +1465,7 @@ namespace FGWS
                     throw new Exception("catalogue.txt not found in output directory.");
                 }
 
-                StreamReader sr = new StreamReader(sCatalogue);
+                sr = new StreamReader(sCatalogue);
                 string line;
                 // The first three catalogue lines are CID_main, the SUBIDs up to the "SUBID"
                 // token, and APPSCHEMEID, in the order Generate_Worker wrote them.
@@ -2134,6 +2134,7 @@ odda = new OleDbDataAdapter("select SID, Name from tblSoils", FGWS.Properties.Se
             }
             finally
             {
+                if (sr != null) sr.Close();
                 Cursor.Current = Cursors.Default;
             }
 
@@ -2463,6 +2464,7 @@ odda = new OleDbDataAdapter("select SID, Name from tblSoils", FGWS.Properties.Se
             Pen p1 = new Pen(Color.LightGray);
             g.DrawLine(p1, tbLeft, tbBottom, tbLeft, sbTop);
             g.DrawLine(p1, tbLeft, sbTop, sbLeft, sbTop);
+            p1.Dispose();
         }
 
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -132,41 +132,42 @@ namespace FGWS
         /// </summary>
         private void GetTemperature(List<float> lTavg, DateTime dtStart, DateTime dtEnd, string path_to_meteofile)
         {
-            StreamReader sr = new StreamReader(path_to_meteofile);
-            string line;
-            CultureInfo culInfo = System.Globalization.CultureInfo.GetCultureInfo("en-GB");
-            while ((line = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(path_to_meteofile))
             {
-                if (!line.StartsWith("*"))
+                string line;
+                CultureInfo culInfo = System.Globalization.CultureInfo.GetCultureInfo("en-GB");
+                while ((line = sr.ReadLine()) != null)
                 {
-                    string[] arrValues = line.Split(new char[]{'\t'}, System.StringSplitOptions.RemoveEmptyEntries);
-                    // Columns are read as day at index 1, month at 2 and year at 3. Empty fields
-                    // are dropped by the split, so a blank column shifts every later index.
-                    DateTime dtDate = new DateTime(
-                        System.Convert.ToInt32(arrValues[3]),
-                        System.Convert.ToInt32(arrValues[2]),
-                        System.Convert.ToInt32(arrValues[1]));
-
-                    if ((dtDate >= dtStart) && (dtDate <= dtEnd))
+                    if (!line.StartsWith("*"))
                     {
-                        // The daily mean is the midpoint of the values in columns 5 and 6, parsed
-                        // with en-GB number format so a '.' decimal reads the same on any machine
-                        // culture. For example, 2.4 and 11.6 give 7.0.
-                        lTavg.Add(
-                            (System.Convert.ToSingle(arrValues[5], culInfo) +
-                             System.Convert.ToSingle(arrValues[6], culInfo)) / 2);
-                    }
+                        string[] arrValues = line.Split(new char[]{'\t'}, System.StringSplitOptions.RemoveEmptyEntries);
+                        // Columns are read as day at index 1, month at 2 and year at 3. Empty fields
+                        // are dropped by the split, so a blank column shifts every later index.
+                        DateTime dtDate = new DateTime(
+                            System.Convert.ToInt32(arrValues[3]),
+                            System.Convert.ToInt32(arrValues[2]),
+                            System.Convert.ToInt32(arrValues[1]));
 
-                    // Reading stops at the end date, so the file must be in date order. A day
-                    // missing from the file leaves lTavg shorter than lTime, and RunModel then
-                    // indexes past its end.
-                    if (dtDate == dtEnd)
-                    {
-                        break;
+                        if ((dtDate >= dtStart) && (dtDate <= dtEnd))
+                        {
+                            // The daily mean is the midpoint of the values in columns 5 and 6, parsed
+                            // with en-GB number format so a '.' decimal reads the same on any machine
+                            // culture. For example, 2.4 and 11.6 give 7.0.
+                            lTavg.Add(
+                                (System.Convert.ToSingle(arrValues[5], culInfo) +
+                                 System.Convert.ToSingle(arrValues[6], culInfo)) / 2);
+                        }
+
+                        // Reading stops at the end date, so the file must be in date order. A day
+                        // missing from the file leaves lTavg shorter than lTime, and RunModel then
+                        // indexes past its end.
+                        if (dtDate == dtEnd)
+                        {
+                            break;
+                        }
                     }
                 }
             }
-            sr.Close();
         }
 
         /// <summary>
@@ -227,13 +228,13 @@ namespace FGWS
         /// <summary>
         /// Subroutine: Calculate rate of vernalization. See model description for details.
         /// </summary>
-        private double dF_v_dt(double T)
+        private double dF_v_dt(double T, VERNALIZATION vernalization)
         {
-            double Tvmin = -3.7182;
-            double Tv1 = 0.726;
-            double Tv2 = 5.377;
-            double Tvmax = 17.2022;
-            double Rvmax = 0.014553;
+            double Tvmin = vernalization.Tv_min;
+            double Tv1 = vernalization.Tv_op1;
+            double Tv2 = vernalization.Tv_op2;
+            double Tvmax = vernalization.Tv_max;
+            double Rvmax = vernalization.Rv_max;
 
             double Rv = 0;
             if ((T < Tvmin) | (T > Tvmax))
@@ -369,7 +370,7 @@ namespace FGWS
                             // The daily vernalization rate from dF_v_dt is scaled by 0.15 and
                             // added up, with the total capped at 1. It uses the raw mean
                             // temperature, not the clipped one.
-                            rv = rv + ((float)dF_v_dt(lTavg[i]) * 0.15f);
+                            rv = rv + ((float)dF_v_dt(lTavg[i], vernalization) * 0.15f);
                             rv = Math.Min(rv, 1);
                         }
                         // development rate before anthesis
@@ -400,6 +401,11 @@ namespace FGWS
                 else if (fDVS <= arrDVS[0])
                 {
                     bbch = 0;
+                }
+                else if (fDVS > arrDVS[arrDVS.Length - 1])
+                {
+                    // Past the last table entry the stage stays at the last BBCH until harvest.
+                    bbch = arrBBCH[arrBBCH.Length - 1];
                 }
                 else
                 {

@@ -35,7 +35,7 @@ namespace FGWS
             _pfrm._bs_tblSubstance.CurrentChanged += new EventHandler(_bs_tblSubstance_CurrentChanged);
             // Mono's combo drops its selection when the list is refilled or changed while the
             // position stays, and _tsb_transAdd_Click reads SelectedValue.
-            _pfrm._bs_tblSubstance.ListChanged += delegate { _cbSubstance.SelectedIndex = _pfrm._bs_tblSubstance.Position; };
+            _pfrm._bs_tblSubstance.ListChanged += _bs_tblSubstance_ListChanged;
 
             // Bound field names must be set before the first fill, because they form the change
             // keys.
@@ -50,6 +50,11 @@ namespace FGWS
 
             _rb_Lumped.CheckedChanged += new EventHandler(Handle_CheckedChanged_Crop);
             _rb_Specified.CheckedChanged += new EventHandler(Handle_CheckedChanged_Crop);
+        }
+
+        private void _bs_tblSubstance_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            _cbSubstance.SelectedIndex = _pfrm._bs_tblSubstance.Position;
         }
 
         /// <summary>
@@ -220,8 +225,9 @@ namespace FGWS
         }
 
         /// <summary>
-        /// Called with the edited box. An invalid float shows a message and is not queued.
-        /// Everything else is queued under the current substance's SUBID and the box's bound field.
+        /// Called with the edited box. An invalid float shows a message and is not queued; it also
+        /// drops the box's earlier edit, which save would read from the box. Everything else is
+        /// queued under the current substance's SUBID and the box's bound field.
         /// </summary>
         public void TextHasChanged(BoundTextBox btb)
         {
@@ -235,6 +241,7 @@ namespace FGWS
                 if (!bCheck)
                 {
                     MessageBox.Show("Not a valid float number!");
+                    _htChanges.Remove(GetCurrentRow().SUBID.ToString() + ";" + btb.BoundField);
                     return;
                 }
             }
@@ -454,6 +461,10 @@ namespace FGWS
 
         private void _tsbDelete_Click(object sender, EventArgs e)
         {
+            // Unsaved edits are handled first: a save at the position change below would refill
+            // the table and bring the deleted row back.
+            check_and_handle_leave_without_saved();
+
             DataRowView rv = _pfrm._bs_tblSubstance.Current as DataRowView;
             if (rv == null)
                 return;
@@ -484,6 +495,8 @@ namespace FGWS
 
         private void _tsbCopy_Click(object sender, EventArgs e)
         {
+            if (_pfrm._bs_tblSubstance.Current == null)
+                return;
             FGWS_DataSet.tblSubstanceRow rOldSub = (_pfrm._bs_tblSubstance.Current as DataRowView).Row as FGWS_DataSet.tblSubstanceRow;
             int OldSubID = rOldSub.SUBID;
             // Only links where the old substance is the parent are carried over. Links where it is
@@ -875,6 +888,9 @@ namespace FGWS
         private void SubstanceFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
             check_and_handle_leave_without_saved();
+            // The binding source is the main form's and outlives this form.
+            _pfrm._bs_tblSubstance.CurrentChanged -= new EventHandler(_bs_tblSubstance_CurrentChanged);
+            _pfrm._bs_tblSubstance.ListChanged -= _bs_tblSubstance_ListChanged;
         }
 
         private void _tsbImport_Click(object sender, EventArgs e)

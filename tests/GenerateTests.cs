@@ -173,6 +173,34 @@ namespace FGWS.Tests
         }
 
         [Fact]
+        public void Phenology_takes_the_crops_vernalization_and_holds_the_last_stage_until_harvest()
+        {
+            Ui.Run(() =>
+            {
+                Ui.UseSampleDatabase();
+                DataTable cal = new DataTable();
+                cal.Columns.Add("CID", typeof(int));
+                cal.Columns.Add("Emergence", typeof(DateTime));
+                cal.Columns.Add("Harvest", typeof(DateTime));
+                cal.Rows.Add(2, new DateTime(1901, 5, 1), new DateTime(1901, 10, 31));
+                cal.Rows.Add(1, new DateTime(1901, 10, 15), new DateTime(1902, 7, 20));
+                Func<int[]> stages = () =>
+                {
+                    object ph = Activator.CreateInstance(typeof(MainFrm).Assembly.GetType("FGWS.Phenology"));
+                    DataTable t = (DataTable)Ui.Call(ph, "GetBBCH_for_CroppingTable", 1, cal);
+                    return t.Rows.Cast<DataRow>().Select(r => (int)r["BBCH"]).ToArray();
+                };
+                int[] plain = stages();
+                // maize passes the table's last DVS (2.0, BBCH 90) in late October
+                Assert.Equal(new[] { 90, 90, 0 }, plain.Skip(181).Take(3));
+                // a wheat whose own thresholds and rate vernalize it on the first day develops as
+                // one without vernalization
+                Ui.Sql("UPDATE tblCrops SET flagVernalization = 1, Tv_min = -50, Tv_op1 = -40, Tv_op2 = 40, Tv_max = 50, Rv_max = 10 WHERE CID = 1");
+                Assert.Equal(plain, stages());
+            });
+        }
+
+        [Fact]
         public void Irrigation_before_emergence_moves_to_the_next_year_and_no_output_directory_writes_nothing()
         {
             Ui.Run(() =>

@@ -79,15 +79,20 @@ namespace FGWS.Tests
             Ui.WithMain(main =>
             {
                 string title = null;
+                List<string> refused = null;
                 Editor(main, frm =>
                 {
                     Select(frm, 1);
                     Ui.Get<TextBox>(frm, "_tbf_KomEql_").Text = "75.5";
                     title = frm.Text;
+                    // a number, then no number: the box's text at save time is not written
+                    Ui.Get<TextBox>(frm, "_tbf_MolMas_").Text = "310";
+                    refused = Do(() => Ui.Get<TextBox>(frm, "_tbf_MolMas_").Text = "310x");
                     Click(frm, "_tsbSave");
                 });
                 Assert.Equal("Substance*", title);
-                Assert.Equal(new[] { "75.5" }, Rows("SELECT KomEql_ FROM tblSubstance WHERE SUBID = 1"));
+                Assert.Equal(new[] { "Not a valid float number!" }, refused);
+                Assert.Equal(new[] { "75.5/300" }, Rows("SELECT KomEql_, MolMas_ FROM tblSubstance WHERE SUBID = 1"));
                 Assert.Equal(75.5f, main._ds.tblSubstance.FindBySUBID(1).KomEql_);
             });
         }
@@ -185,12 +190,16 @@ namespace FGWS.Tests
             Ui.WithMain(main =>
             {
                 string shown = null;
+                List<string> asked = null;
                 Editor(main, frm =>
                 {
                     Select(frm, 2);
-                    Click(frm, "_tsbDelete");
+                    // an unsaved edit is saved first, and the deletion still goes through
+                    Ui.Get<TextBox>(frm, "_tbf_MolMas_").Text = "260";
+                    asked = Do(() => Click(frm, "_tsbDelete"), Modal.Result(DialogResult.Yes));
                     shown = Ui.Get<ComboBox>(frm, "_cbSubstance").SelectedValue + "/" + Ui.Get<TextBox>(frm, "_tb_Code").Text;
                 });
+                Assert.Equal(new[] { "Do you want to save your changes?\n" }, asked);
                 Assert.Equal(new[] { "1", "3" }, Rows("SELECT SUBID FROM tblSubstance"));
                 Assert.Empty(Rows("SELECT * FROM tblMetabolism"));
                 Assert.Equal("3/OTH", shown);
@@ -226,9 +235,10 @@ namespace FGWS.Tests
                 Assert.Contains("Substance with code 'PAR' is already in database. The same code can not occur twice.  You may want to replace the code in the prl with the 'Replace' function of your text editor.", refused);
                 Assert.Equal(3, afterCancel);
                 Assert.Contains(imported, s => s.StartsWith("The imported *.prl files contained metabolites, too."));
-                Assert.Equal(new[] { "MET/250/50/pH-dependent/10/0", "OTH/400/35/pH-independent/0/20", "PAR/300/20/pH-independent/0/0" },
+                // PA, the metabolite's code, begins PAR's names in the file and is read as its own
+                Assert.Equal(new[] { "OTH/400/35/pH-independent/0/20", "PA/250/50/pH-dependent/10/0", "PAR/300/20/pH-independent/0/0" },
                     Rows("SELECT Code, MolMas_, DT50Ref_, OptCofFre_, KomEqlAcid_, TemRefSor_ FROM tblSubstance ORDER BY Code"));
-            });
+            }, "UPDATE tblSubstance SET Code = 'PA' WHERE SUBID = 2");
         }
 
         [Fact]

@@ -69,13 +69,16 @@ namespace FGWS.Tests
         }
 
         /// <summary>
-        /// Runs a case on the main window over a fresh copy of the sample database.
+        /// Runs a case on the main window over a fresh copy of the sample database, changed first
+        /// by the given SQL.
         /// </summary>
-        public static void WithMain(Action<MainFrm> test)
+        public static void WithMain(Action<MainFrm> test, string sql = null)
         {
             Run(() =>
             {
                 UseSampleDatabase();
+                if (sql != null)
+                    Sql(sql);
                 MainFrm frm = OpenMain();
                 try
                 {
