@@ -80,6 +80,18 @@ namespace FGWS.Tests
             throw new Exception("not reached");
         }
 
+        /// <summary>
+        /// An empty crop calendar in the shape Generate hands to GetApplications and Phenology.
+        /// </summary>
+        private static DataTable Calendar()
+        {
+            DataTable cal = new DataTable();
+            cal.Columns.Add("CID", typeof(int));
+            cal.Columns.Add("Emergence", typeof(DateTime));
+            cal.Columns.Add("Harvest", typeof(DateTime));
+            return cal;
+        }
+
         [Fact]
         public void Generate_writes_a_model_input_file_per_AU_and_soil_with_its_files()
         {
@@ -143,33 +155,20 @@ namespace FGWS.Tests
         [Fact]
         public void Timing_rules_date_each_occurrence_and_stop_after_the_last_harvest_year()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                Ui.Sql("DELETE FROM tblApplications; INSERT INTO tblApplications (APPSCHEMEID, CID, AppTimingType, App_date, IsFirstYearApp, CropEvent, RelativeDays) VALUES " +
-                       "(1, 1, 'absolute', '2008-03-15', 0, 'Emergence', 0), (1, 1, 'absolute', '2008-11-01', 1, 'Emergence', 0), " +
-                       "(1, 2, 'relative', '2008-01-01', 1, 'Harvest', -10), (1, 2, 'relative', '2008-01-01', 1, 'Harvest', 100)");
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    DataTable cal = new DataTable();
-                    cal.Columns.Add("CID", typeof(int));
-                    cal.Columns.Add("Emergence", typeof(DateTime));
-                    cal.Columns.Add("Harvest", typeof(DateTime));
-                    cal.Rows.Add(2, new DateTime(1901, 5, 1), new DateTime(1901, 9, 30));
-                    cal.Rows.Add(1, new DateTime(1901, 10, 15), new DateTime(1902, 7, 20));
-                    cal.Rows.Add(2, new DateTime(1903, 5, 1), new DateTime(1903, 9, 30));
-                    DataRow[] rows = (DataRow[])Ui.Call(frm, "GetApplications", 1, 1, cal);
-                    // second-year dates take the harvest's year, first-year ones the emergence's;
-                    // 100 days after the 1903 harvest is past 31-Dec-1903 and is dropped
-                    Assert.Equal(new[] { new DateTime(1901, 9, 20), new DateTime(1901, 11, 1), new DateTime(1902, 1, 8), new DateTime(1902, 3, 15), new DateTime(1903, 9, 20) },
-                                 rows.Select(r => (DateTime)r["AppDate"]));
-                }
-                finally
-                {
-                    Ui.Close(frm);
-                }
-            });
+                DataTable cal = Calendar();
+                cal.Rows.Add(2, new DateTime(1901, 5, 1), new DateTime(1901, 9, 30));
+                cal.Rows.Add(1, new DateTime(1901, 10, 15), new DateTime(1902, 7, 20));
+                cal.Rows.Add(2, new DateTime(1903, 5, 1), new DateTime(1903, 9, 30));
+                DataRow[] rows = (DataRow[])Ui.Call(frm, "GetApplications", 1, 1, cal);
+                // second-year dates take the harvest's year, first-year ones the emergence's;
+                // 100 days after the 1903 harvest is past 31-Dec-1903 and is dropped
+                Assert.Equal(new[] { new DateTime(1901, 9, 20), new DateTime(1901, 11, 1), new DateTime(1902, 1, 8), new DateTime(1902, 3, 15), new DateTime(1903, 9, 20) },
+                             rows.Select(r => (DateTime)r["AppDate"]));
+            }, "DELETE FROM tblApplications; INSERT INTO tblApplications (APPSCHEMEID, CID, AppTimingType, App_date, IsFirstYearApp, CropEvent, RelativeDays) VALUES " +
+                   "(1, 1, 'absolute', '2008-03-15', 0, 'Emergence', 0), (1, 1, 'absolute', '2008-11-01', 1, 'Emergence', 0), " +
+                   "(1, 2, 'relative', '2008-01-01', 1, 'Harvest', -10), (1, 2, 'relative', '2008-01-01', 1, 'Harvest', 100)");
         }
 
         [Fact]
@@ -178,10 +177,7 @@ namespace FGWS.Tests
             Ui.Run(() =>
             {
                 Ui.UseSampleDatabase();
-                DataTable cal = new DataTable();
-                cal.Columns.Add("CID", typeof(int));
-                cal.Columns.Add("Emergence", typeof(DateTime));
-                cal.Columns.Add("Harvest", typeof(DateTime));
+                DataTable cal = Calendar();
                 cal.Rows.Add(2, new DateTime(1901, 5, 1), new DateTime(1901, 10, 31));
                 cal.Rows.Add(1, new DateTime(1901, 10, 15), new DateTime(1902, 7, 20));
                 Func<int[]> stages = () =>
@@ -203,32 +199,22 @@ namespace FGWS.Tests
         [Fact]
         public void Irrigation_before_emergence_moves_to_the_next_year_and_no_output_directory_writes_nothing()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
-                Ui.Sql("UPDATE tblIrrigation SET First_Irri = '1900-03-01', N_irri_events = 2, Interval = 7, duration_event = 3, mm_per_event = 30");
-                MainFrm frm = Ui.OpenMain();
-                try
-                {
-                    string dir = Generate(frm);
-                    string[] irr = Table(File.ReadAllText(Path.Combine(dir, "2.irr")), "table IrrTab (mm)");
-                    Assert.Equal(new[] { D(1902, 3, 1), D(1902, 3, 2), D(1902, 3, 3), D(1902, 3, 8), D(1902, 3, 9), D(1902, 3, 10) }.Select(s => s + " 10"), irr.Take(6));
-                    Assert.Equal(24, irr.Length);
+                string dir = Generate(frm);
+                string[] irr = Table(File.ReadAllText(Path.Combine(dir, "2.irr")), "table IrrTab (mm)");
+                Assert.Equal(new[] { D(1902, 3, 1), D(1902, 3, 2), D(1902, 3, 3), D(1902, 3, 8), D(1902, 3, 9), D(1902, 3, 10) }.Select(s => s + " 10"), irr.Take(6));
+                Assert.Equal(24, irr.Length);
 
-                    Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text = "";
-                    using (Modal m = new Modal())
-                    {
-                        Ui.Get<Button>(frm, "_btGenerate").PerformClick();
-                        Assert.Empty(m.Texts);
-                    }
-                    Assert.EndsWith("No output directory provided.\nOutput directory does not exist.\n", Ui.Log());
-                    Assert.False(File.Exists(Path.Combine(Ui.Bin, "catalogue.txt")));
-                }
-                finally
+                Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text = "";
+                using (Modal m = new Modal())
                 {
-                    Ui.Close(frm);
+                    Ui.Get<Button>(frm, "_btGenerate").PerformClick();
+                    Assert.Empty(m.Texts);
                 }
-            });
+                Assert.EndsWith("No output directory provided.\nOutput directory does not exist.\n", Ui.Log());
+                Assert.False(File.Exists(Path.Combine(Ui.Bin, "catalogue.txt")));
+            }, "UPDATE tblIrrigation SET First_Irri = '1900-03-01', N_irri_events = 2, Interval = 7, duration_event = 3, mm_per_event = 30");
         }
 
         [Fact]
