@@ -42,11 +42,8 @@ namespace FGWS.Tests
         {
             Ui.WithMain(frm =>
             {
-                string dir = Ui.NewFolder();
                 Ui.Get<ComboBox>(frm, "_cbSubstance").SelectedValue = 1;
-                Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text = dir;
-                using (new Modal())
-                    Ui.Get<Button>(frm, "_btGenerate").PerformClick();
+                string dir = Ui.Generate(frm);
                 // runs 1 and 2: AU 1, two crops, cycles 1903-04, 1905-06, 1907-08; run 3: AU 2,
                 // one crop, cycles 1903, 1904, 1905; run 4 has no .sum
                 double[] hundred8 = Enumerable.Repeat(100.0, 8).ToArray();

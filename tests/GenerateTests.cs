@@ -24,29 +24,23 @@ namespace FGWS.Tests
         /// </summary>
         private static string Generate(MainFrm frm)
         {
-            string dir = Ui.NewFolder();
             string bin = Ui.NewFolder();
-            File.WriteAllText(Path.Combine(bin, "Explorer"), "#!/bin/sh\necho \"$1\" > \"" + dir + "/explorer.txt\"\n");
+            File.WriteAllText(Path.Combine(bin, "Explorer"), "#!/bin/sh\necho \"$1\" > \"$1/explorer.txt\"\n");
             System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "Explorer") + "\"").WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try
             {
                 Ui.Get<ComboBox>(frm, "_cbSubstance").SelectedValue = 1;
-                Ui.Get<TextBox>(frm, "_tbOutputDirectory").Text = dir;
-                using (Modal m = new Modal())
-                {
-                    Ui.Get<Button>(frm, "_btGenerate").PerformClick();
-                    Assert.Empty(m.Texts);
-                }
+                string dir = Ui.Generate(frm);
                 for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "explorer.txt")); i++)
                     System.Threading.Thread.Sleep(100);
+                return dir;
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", path);
             }
-            return dir;
         }
 
         private static string[] Table(string text, string header)
@@ -220,13 +214,11 @@ namespace FGWS.Tests
         [Fact]
         public void A_hydrology_archive_gives_extract_rename_model_and_delete_lines()
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
-                Ui.UseSampleDatabase();
                 string pfo = Path.Combine(Ui.Bin, "pfo");
                 Directory.CreateDirectory(pfo);
                 File.WriteAllText(Path.Combine(pfo, "AUID 1 SID 2 CID 2.7z"), "");
-                MainFrm frm = Ui.OpenMain();
                 try
                 {
                     string dir = Generate(frm);
@@ -240,7 +232,6 @@ namespace FGWS.Tests
                 }
                 finally
                 {
-                    Ui.Close(frm);
                     Directory.Delete(pfo, true);
                 }
             });

@@ -15,20 +15,17 @@ namespace FGWS.Tests
         /// </summary>
         private static void OnMainWindow(Action<MainFrm> test)
         {
-            Ui.Run(() =>
+            Ui.WithMain(frm =>
             {
                 string config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
                 Assert.Equal(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
                 byte[] saved = File.ReadAllBytes(config);
-                Ui.UseSampleDatabase();
-                MainFrm frm = Ui.OpenMain();
                 try
                 {
                     test(frm);
                 }
                 finally
                 {
-                    Ui.Close(frm);
                     File.WriteAllBytes(config, saved);
                     ConfigurationManager.RefreshSection("appSettings");
                 }

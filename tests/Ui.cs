@@ -92,14 +92,18 @@ namespace FGWS.Tests
         }
 
         /// <summary>
-        /// Clicks Generate with a new output folder and returns the folder.
+        /// Clicks Generate with a new output folder, which it fills without a message, and returns
+        /// the folder.
         /// </summary>
         public static string Generate(MainFrm frm)
         {
             string dir = NewFolder();
             Get<TextBox>(frm, "_tbOutputDirectory").Text = dir;
-            using (new Modal())
+            using (Modal m = new Modal())
+            {
                 Get<Button>(frm, "_btGenerate").PerformClick();
+                Xunit.Assert.Empty(m.Texts);
+            }
             return dir;
         }
 
@@ -115,8 +119,7 @@ namespace FGWS.Tests
         /// </summary>
         public static void Sql(string sql)
         {
-            string db = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "FGWS.db");
-            using (var conn = new SqliteConnection("Data Source=" + db))
+            using (var conn = new SqliteConnection(Db()))
             {
                 conn.Open();
                 using (var cmd = new SqliteCommand(sql, conn))
@@ -126,13 +129,20 @@ namespace FGWS.Tests
 
         public static DataTable Query(string sql)
         {
-            string db = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "FGWS.db");
-            using (var da = new SqliteDataAdapter(sql, "Data Source=" + db))
+            using (var da = new SqliteDataAdapter(sql, Db()))
             {
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 return dt;
             }
+        }
+
+        /// <summary>
+        /// The connection string of the current database copy.
+        /// </summary>
+        private static string Db()
+        {
+            return "Data Source=" + Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "FGWS.db");
         }
 
         public static MainFrm OpenMain()
