@@ -27,8 +27,8 @@ namespace FGWS {
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.b != null)) {
-                    this.b(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
+                if ((this.tblApplicationsRowChanged != null)) {
+                    this.tblApplicationsRowChanged(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
                 }
             }
             
@@ -36,8 +36,8 @@ namespace FGWS {
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.a != null)) {
-                    this.a(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
+                if ((this.tblApplicationsRowChanging != null)) {
+                    this.tblApplicationsRowChanging(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
                 }
             }
 
@@ -45,8 +45,8 @@ namespace FGWS {
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.d != null)) {
-                    this.d(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
+                if ((this.tblApplicationsRowDeleted != null)) {
+                    this.tblApplicationsRowDeleted(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
                 }
             }
             
@@ -54,8 +54,8 @@ namespace FGWS {
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.c != null)) {
-                    this.c(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
+                if ((this.tblApplicationsRowDeleting != null)) {
+                    this.tblApplicationsRowDeleting(this, new tblApplicationsRowChangeEvent(((tblApplicationsRow)(e.Row)), e.Action));
                 }
             }
             

@@ -1190,13 +1190,13 @@ namespace FGWS {
 
             private System.Data.DataColumn columnFallSpring;
 
-            public event tblApplicationsRowChangeEventHandler a;
+            public event tblApplicationsRowChangeEventHandler tblApplicationsRowChanging;
 
-            public event tblApplicationsRowChangeEventHandler b;
+            public event tblApplicationsRowChangeEventHandler tblApplicationsRowChanged;
 
-            public event tblApplicationsRowChangeEventHandler c;
+            public event tblApplicationsRowChangeEventHandler tblApplicationsRowDeleting;
 
-            public event tblApplicationsRowChangeEventHandler d;
+            public event tblApplicationsRowChangeEventHandler tblApplicationsRowDeleted;
 
             public tblApplicationsDataTable() {
                 this.TableName = "tblApplications";
