@@ -292,7 +292,7 @@ namespace FGWS
 
                 _logStatusLabel("Getting all AUID-SID combinations for main crop ...");
                 // dtAUSID is ordered by AUID, then SID, and this fixes the run numbering.
-                DataTable dtAUSID = GetAUID_SID_for_CID_main_v3322();
+                DataTable dtAUSID = GetAUID_SID_Area_for_CID_main();
 
                 // get the necessary crop calender sections
 
@@ -1109,8 +1109,8 @@ namespace FGWS
 
                 // now the warmup-period in the backwards loop
                 tmpStartTime = WarmupStop;
-                DateTime dtHarightOfFirstWarmup = (DateTime)dtRot.Rows[0]["Emergence"];
-                DateTime dtHarightOfFWm1 = new DateTime(WarmupStop.Year, dtHarightOfFirstWarmup.Month, dtHarightOfFirstWarmup.Day);
+                DateTime dtFirstEmergence = (DateTime)dtRot.Rows[0]["Emergence"];
+                DateTime dtNextEmergence = new DateTime(WarmupStop.Year, dtFirstEmergence.Month, dtFirstEmergence.Day);
 
                 // The warm-up pass walks backwards from WarmupStop through the rotation in reverse
                 // order. A harvest goes into the current year, or one year earlier if it is not
@@ -1126,7 +1126,7 @@ namespace FGWS
                         om[0] = CID;
                         DateTime dtHarv = (DateTime)dtRot.Rows[n]["Harvest"];
                         DateTime dtHarvest = new DateTime(i.Year, dtHarv.Month, dtHarv.Day);
-                        if (dtHarvest >= dtHarightOfFWm1)
+                        if (dtHarvest >= dtNextEmergence)
                         {
                             dtHarvest = new DateTime(i.Year - 1, dtHarv.Month, dtHarv.Day);
                         }
@@ -1141,7 +1141,7 @@ namespace FGWS
                         }
                         om[1] = dtEmergence;
                         i = dtEmergence;
-                        dtHarightOfFWm1 = dtEmergence;
+                        dtNextEmergence = dtEmergence;
                         
                         // row must be inserted to start of warmup -period
                         if (dtEmergence >= dtStart)
@@ -1320,7 +1320,7 @@ namespace FGWS
         /// <summary>
         /// Returns AUID, SID and area for the main crop, ordered by AUID and SID; null on error.
         /// </summary>
-        private DataTable GetAUID_SID_for_CID_main_v3322()
+        private DataTable GetAUID_SID_Area_for_CID_main()
         {
             try
             {
@@ -1333,7 +1333,7 @@ namespace FGWS
             }
             catch (Exception exc)
             {
-                log("Error in GetAUID_SID_for_CID_main_v3322: " + exc.Message);
+                log("Error in GetAUID_SID_Area_for_CID_main: " + exc.Message);
                 return null;
             }
         }      
@@ -1367,7 +1367,7 @@ namespace FGWS
                     OleDbDataAdapter da2 = new OleDbDataAdapter(s2, FGWS.Properties.Settings.Default.FGWSConnectionString);
                     da2.SelectCommand.Parameters.AddWithValue("@AUID", AUID);
                     da2.SelectCommand.Parameters.AddWithValue("@SID", SID);
-                    DataTable dtHorizons = new DataTable("Hoizons");
+                    DataTable dtHorizons = new DataTable("Horizons");
                     da2.Fill(dtHorizons);
 
                     foreach (DataRow dr2 in dtHorizons.Rows)

@@ -716,22 +716,22 @@ namespace FGWS
                 return;
             }
 
-            MetListViewItem ava = _lvMet.SelectedItems[0] as MetListViewItem;
+            MetListViewItem lvi = _lvMet.SelectedItems[0] as MetListViewItem;
 
             // get new values
             AddMetaboliteFrm dlg = new AddMetaboliteFrm("Edit metabolite");
             // The combo gets a single fixed entry and is disabled, so only the formation fraction
             // can change here.
-            dlg._cb_Metabolite.DataSource = new string[] { ava.Text };
+            dlg._cb_Metabolite.DataSource = new string[] { lvi.Text };
             dlg._cb_Metabolite.Enabled = false;
-            dlg._tb_Formfrac.Text = (FConv.Do (ava.metRow.FormationFraction));
+            dlg._tb_Formfrac.Text = (FConv.Do (lvi.metRow.FormationFraction));
 
             if (dlg.ShowDialog() != DialogResult.OK)
                 return;
 
-            ava.metRow.FormationFraction = dlg._FormationFraction;
+            lvi.metRow.FormationFraction = dlg._FormationFraction;
             // Only this row is written back. The list is rebuilt from the table afterwards.
-            _pfrm._ta_tblMetabolism.Update(ava.metRow);
+            _pfrm._ta_tblMetabolism.Update(lvi.metRow);
 
             // fill listview
             HandleMetListview_substance_change();
@@ -749,10 +749,10 @@ namespace FGWS
                 if (_lvMet.SelectedItems.Count == 0)
                     return;
 
-                MetListViewItem ava = _lvMet.SelectedItems[0] as MetListViewItem;
+                MetListViewItem lvi = _lvMet.SelectedItems[0] as MetListViewItem;
 
                 // make deletion
-                _pfrm._ta_tblMetabolism.DeleteQuery(ava.metRow.ParentID, ava.metRow.MetaboliteID);
+                _pfrm._ta_tblMetabolism.DeleteQuery(lvi.metRow.ParentID, lvi.metRow.MetaboliteID);
 
                 // fill datatable again
                 _pfrm._ta_tblMetabolism.Fill(_pfrm._ds.tblMetabolism);

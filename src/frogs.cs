@@ -51,9 +51,9 @@ namespace FGWS
 		{
 			// Splits on ';' and drops empty entries, so "3;;5;" gives [3, 5] and a blank value
 			// gives an empty array; a missing key throws here.
-			string[] strEmgHvst = read(appSettingName).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+			string[] tokens = read(appSettingName).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 			List<int> list = new List<int>();
-			foreach (var str in strEmgHvst)
+			foreach (var str in tokens)
 				list.Add(Convert.ToInt32(str));
 			return list.ToArray();
 		}
