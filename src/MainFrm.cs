@@ -714,13 +714,11 @@ namespace FGWS
         /// it logs and returns an empty string, and the run is written with an empty application
         /// section.
         /// </summary>
-        private string GetApplications(int AUID, DataTable dtCropCalendar, DataRow[] rApps)
+        private string GetApplications(int AUID, DataTable dtCropCalendar, DataRow[] drApps)
         {
             string sReturn;
             try
             {
-                DataRow[] drApps = rApps;
-
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("table Applications");
                 for (int i = 0; i < drApps.Length; i++)
@@ -1053,7 +1051,7 @@ namespace FGWS
                 DataTable dtRot = new DataTable("Rots");
                 da.Fill(dtRot);
 
-                DateTime dtStart = new DateTime(GlobalAppSettings.getDateTime("TimStart").Ticks);
+                DateTime dtStart = GlobalAppSettings.getDateTime("TimStart");
                 DateTime WarmupStop = dtStart.AddYears(GlobalAppSettings.getInt("WarmUpYears"));
                 // Each rotation crop counts as one year here, the same grouping
                 // Extract80thPercentile uses. Example: TimStart 01-Jan-1901, WarmUpYears 6, a
@@ -1063,12 +1061,9 @@ namespace FGWS
                                             + dtRot.Rows.Count * GlobalAppSettings.getInt("NRepeatRot");
                 DateTime dtEnd = dtStart.AddYears(NrotYears-1);
 
-                DateTime tmpEndTime = new DateTime();
-                DateTime tmpStartTime = dtStart;
-
                 // first the rotations after warmup
-                tmpStartTime = WarmupStop;
-                tmpEndTime = tmpStartTime;
+                DateTime tmpStartTime = WarmupStop;
+                DateTime tmpEndTime = tmpStartTime;
 
                 // The forward pass lays the rotation end to end from WarmupStop. Each emergence
                 // goes into the year of the previous harvest. If that puts it before the previous

@@ -20,7 +20,7 @@ namespace FGWS
             // The dates run inclusive from emergence to harvest, one per day. lTime must line up
             // index by index with the temperatures from GetTemperature. If harvest is before
             // emergence, the list is empty.
-            DateTime y = new DateTime(emg.Ticks);
+            DateTime y = emg;
             while (y <= hvst)
             {
                 lTime.Add(y);
@@ -52,7 +52,7 @@ namespace FGWS
             DAYLENGTH daylength = new DAYLENGTH();
             // Latitude and thresholds are set only when the flag is on. Otherwise they stay 0, and
             // day length is still computed each day but not applied.
-            daylength.bDaylength = rCrop.flagDaylength == 0 ? false : true;
+            daylength.bDaylength = rCrop.flagDaylength != 0;
             if (daylength.bDaylength)
             {
                 daylength.fLatitude_DecDeg = Lat;
@@ -61,7 +61,7 @@ namespace FGWS
             }
 
             VERNALIZATION vernalization = new VERNALIZATION();
-            vernalization.bVernalization = rCrop.flagVernalization == 0 ? false : true;
+            vernalization.bVernalization = rCrop.flagVernalization != 0;
             if (vernalization.bVernalization)
             {
                 vernalization.Rv_max = rCrop.Rv_max;
@@ -115,7 +115,7 @@ namespace FGWS
                 List<float> BBCH = GetBBCH(ADAUSoilCropMeteo[0].MeteoStation, rAU.Lat, rCrop, emg, hvst);
 
                 // Add values to table.
-                DateTime tMin = new DateTime(emg.Ticks);
+                DateTime tMin = emg;
                 for (int i = 0; i < BBCH.Count; i++)
                 {
                     // BBCH values are rounded to whole numbers, with one row per day starting at

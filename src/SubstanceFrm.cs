@@ -257,8 +257,6 @@ namespace FGWS
             
             FGWS_DataSet.tblSubstanceRow r = rv.Row as FGWS_DataSet.tblSubstanceRow;
 
-            bool b = false;
-
             // Both radio buttons share this handler, so it runs for the one being unchecked as
             // well as the one being checked. Each run writes the same key, so the last run decides
             // the queued value.
@@ -299,8 +297,6 @@ namespace FGWS
             
             FGWS_DataSet.tblSubstanceRow r = rv.Row as FGWS_DataSet.tblSubstanceRow;
 
-            bool b = false;
-
             if (_cb_OptCntLiqTraRef_.Checked)
             {
                 _tbf_CntLiqTraRef_.Enabled = false;
@@ -330,8 +326,6 @@ namespace FGWS
             
             FGWS_DataSet.tblSubstanceRow r = rv.Row as FGWS_DataSet.tblSubstanceRow;
 
-            bool b = false;
-        
             if (_rb_Lumped.Checked)
             {
                 _tbf_DT50DspCrp_.Enabled = true;
@@ -372,8 +366,6 @@ namespace FGWS
             DataRowView rv = _pfrm._bs_tblSubstance.Current as DataRowView;
             if (rv == null)
                 return;
-
-            FGWS_DataSet.tblSubstanceRow r = rv.Row as FGWS_DataSet.tblSubstanceRow;
 
             fill_TAB_PAGES () ;
             HandleMetListview_substance_change();
