@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 using System.Globalization;
-using Microsoft.VisualBasic.ApplicationServices;
 using System.Drawing;
 using System.Data.OleDb;
 using System.Data;

@@ -1,13 +1,7 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
-using FGWS;
 using System.Configuration;
-using System.Windows.Forms;
-using ZedGraph;
 
 namespace FGWS
 {
